@@ -1,0 +1,58 @@
+using System;
+using System.Security.Permissions;
+using System.Text;
+namespace interfaces.statusservice {
+	[Serializable()]
+	public sealed class configuration_error : CORBA.UserException {
+		private string _What;
+		public string What {get{return _What;} set{_What = value;}}
+		public configuration_error() : base(configuration_errorHelper.GetRepId()) {}
+		public configuration_error(string What) : this() {
+			// YOU CAN EDIT THIS METHOD
+			_What = What;
+		}
+		public configuration_error(string _message, string What) : base(_message) {
+			// YOU CAN EDIT THIS METHOD
+			_What = What;
+		}
+		public configuration_error(string _message, Exception _inner, string What) : base (_message, _inner) {
+			// YOU CAN EDIT THIS METHOD
+			_What = What; 
+		}
+
+		public override string ToString () {
+			StringBuilder sb = new StringBuilder("exception interfaces.statusservice.configuration_error {\n");
+			sb.Append("  Message: ");
+			sb.Append(this.Message);
+			sb.Append("\n");
+			sb.Append("  string What = ");
+				sb.Append(What != null ? '\"' + What + '\"' : null);
+			sb.Append("\n");
+			if( InnerException != null) {
+				sb.Append("  InnerException: ");
+				sb.Append(InnerException.ToString());
+				sb.Append("\n");
+			}
+			sb.Append("}");
+
+			return sb.ToString ();
+		}
+
+		//
+		// Object methods
+		//
+		public override Int32 GetHashCode () {
+			return base.GetHashCode ();
+		}
+		public override Boolean Equals (Object rhs) {
+                        if (this == rhs) return true;
+			if (rhs == null) return false;
+                        if (rhs is interfaces.statusservice.configuration_error) {
+				interfaces.statusservice.configuration_error value = (interfaces.statusservice.configuration_error) rhs;
+				Boolean eq;
+				eq = (What == value.What || (What != null && value.What != null && What.Equals (value.What)));
+				return eq;
+			} else return false;
+		}
+	}
+}

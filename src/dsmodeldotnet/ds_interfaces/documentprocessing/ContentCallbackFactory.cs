@@ -1,0 +1,44 @@
+namespace no.fast.dsinterfaces.documentprocessing
+{
+	using no.fast.middleware;
+	using interfaces.documentprocessing;
+
+	/// <summary>
+	/// This class is used to generate instances of the interface ContentCallback
+	/// as defined by the corresponding IDL file.
+	/// </summary>
+ 	public class ContentCallbackFactory
+	{
+		private static string versionNumber = "1.1";
+		private static string interfaceName = "content_callback";
+
+		/// <summary>
+		/// Locates and returns an object that reflect the service
+		/// described by this interface as provided by component 
+		/// registered in the MiddlewareServices name service under 
+		/// the name name.
+		/// </summary>
+		public static IContentCallback CreateContentCallback (string name)
+		{
+			ServantName sn = new ServantName(name, interfaceName, versionNumber);
+			try
+			{
+				content_callback obj = content_callbackHelper.Narrow(Middleware.GetNameService().Resolve(sn));
+				if (obj == null)
+					throw new ResolveException("Can't narrow reference to type content_callback from component " 
+						+ name + "(or it was nil)");
+				return new ContentCallbackStubBridge(obj);
+			}
+			catch (CORBA.BAD_PARAM e1)
+			{
+				throw new ResolveException("Unable to contact name service when trying to resolve " +
+					name, e1);
+			}	
+			catch (CORBA.OBJECT_NOT_EXIST e2)
+			{
+				throw new ResolveException("Unable to contact name service when trying to resolve " + name
+					, e2);
+			}	
+		}
+	}
+}

@@ -1,0 +1,94 @@
+namespace no.fast.dsinterfaces.documentprocessing
+{
+	using interfaces.documentprocessing;
+	using no.fast.messages.documentmessages;
+
+	// Class only used internaly
+	class ContentCallbackImplBridge : content_callbackPOA
+	{
+		private IContentCallback impl;
+
+ 		public ContentCallbackImplBridge( IContentCallback impl)
+		{
+			this.impl = impl;
+		}
+
+		///<summary>This method is a stub implementation of the exported method as defined by the 
+		///IDL.
+		///The arguments are
+		///converted before and after the actual implementation of the method.
+		///Any exception created by the implementation is converted and forwarded to the recipient.
+		///</summary>
+		public override void ReceivedByProcessingEngine (
+			string batchid)
+		{
+			try 
+			{
+				impl.ReceivedByProcessingEngine((System.String)batchid);
+			} 
+			catch (no.fast.middleware.SystemException se)
+			{
+				throw se;
+			}
+		}
+
+		///<summary>This method is a stub implementation of the exported method as defined by the 
+		///IDL.
+		///The arguments are
+		///converted before and after the actual implementation of the method.
+		///Any exception created by the implementation is converted and forwarded to the recipient.
+		///</summary>
+		public override void CompletedByProcessingEngine (
+			string batchid, byte[] status)
+		{
+			try 
+			{
+				impl.CompletedByProcessingEngine((System.String)batchid, 
+					Packer.Instance.UnpackStatusUpdate(status));
+			} 
+			catch (no.fast.middleware.SystemException se)
+			{
+				throw se;
+			}
+		}
+
+		///<summary>This method is a stub implementation of the exported method as defined by the 
+		///IDL.
+		///The arguments are
+		///converted before and after the actual implementation of the method.
+		///Any exception created by the implementation is converted and forwarded to the recipient.
+		///</summary>
+		public override void ReceivedByIndexingEngine (
+			string batchid)
+		{
+			try 
+			{
+				impl.ReceivedByIndexingEngine((System.String)batchid);
+			} 
+			catch (no.fast.middleware.SystemException se)
+			{
+				throw se;
+			}
+		}
+
+		///<summary>This method is a stub implementation of the exported method as defined by the 
+		///IDL.
+		///The arguments are
+		///converted before and after the actual implementation of the method.
+		///Any exception created by the implementation is converted and forwarded to the recipient.
+		///</summary>
+		public override void PersistedByIndexingEngine (
+			string batchid, byte[] status)
+		{
+			try 
+			{
+				impl.PersistedByIndexingEngine((System.String)batchid, 
+					Packer.Instance.UnpackStatusUpdate(status));
+			} 
+			catch (no.fast.middleware.SystemException se)
+			{
+				throw se;
+			}
+		}
+	}
+}

@@ -1,0 +1,7 @@
+using System;
+
+namespace no.fast.dsinterfaces.storageservice {
+public sealed class StopIteration : System.ApplicationException {
+  public StopIteration () {}
+};
+}

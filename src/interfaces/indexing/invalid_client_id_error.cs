@@ -1,0 +1,128 @@
+using CORBA;
+
+namespace interfaces.indexing {
+	
+	public sealed class invalid_client_id_errorHelper : CORBA.Streamable {
+
+		public interfaces.indexing.invalid_client_id_error Value;
+
+		private static CORBA.TypeCode _type = null;
+
+		public invalid_client_id_errorHelper() {}
+
+		public invalid_client_id_errorHelper(interfaces.indexing.invalid_client_id_error value) {
+			Value = value;
+		}
+
+		public void Read_(CORBA.InputStream input) {
+			Value = Read(input);
+		}
+
+		public void Write_(CORBA.OutputStream output) {
+			Write(output, Value);
+		}
+
+		public CORBA.TypeCode GetTypeCode_() {
+			return GetTypeCode();
+		}
+
+		public static interfaces.indexing.invalid_client_id_error Read(CORBA.InputStream input) {
+			if (!input.ReadString().Equals(GetRepId()))
+				throw new MARSHAL("Mismatched repository id");
+			interfaces.indexing.invalid_client_id_error result = new interfaces.indexing.invalid_client_id_error();
+			result.What = input.ReadString();
+			return result;
+		}
+		
+		public static void Write(CORBA.OutputStream output, interfaces.indexing.invalid_client_id_error value) {
+			output.WriteString(GetRepId());
+			output.WriteString(value.What);
+		}
+
+		public static void Insert(CORBA.Any any, interfaces.indexing.invalid_client_id_error value) {
+			any.InsertStreamable(new invalid_client_id_errorHelper(value));
+		}
+
+		public static interfaces.indexing.invalid_client_id_error Extract(CORBA.Any any) {
+			interfaces.indexing.invalid_client_id_error result;
+			invalid_client_id_errorHelper h = new invalid_client_id_errorHelper();
+			any.ExtractStreamable(h);
+			result = h.Value;
+			return result;
+		}
+
+		public static CORBA.TypeCode GetTypeCode() {
+			if (_type == null) {
+				lock (typeof(CORBA.TypeCode)) {
+					if (_type == null) {
+						CORBA.StructMember[] _members = new CORBA.StructMember[1];
+						_members[0] = new CORBA.StructMember("what", CORBA.ORB.Init().GetPrimitiveTc(CORBA.TCKind.tk_string), null);
+						_type = CORBA.ORB.Init ().CreateExceptionTc(GetRepId(), "invalid_client_id_error", _members);
+					}
+				}
+			}
+			return _type;
+		}
+
+		public static string GetRepId() {
+			return "IDL:interfaces/indexing/invalid_client_id_error:1.0";
+		}
+
+	}
+
+	[System.Serializable]
+	public sealed class invalid_client_id_error : CORBA.UserException {
+
+  		private string _What;
+		public string What {
+			get { return _What; }
+			set { _What = value; }
+		}
+
+		public invalid_client_id_error (): base(interfaces.indexing.invalid_client_id_errorHelper.GetRepId()) {}
+		public invalid_client_id_error(string What) : this() { 
+			this._What = What;
+		}
+
+		public invalid_client_id_error(string _message, string What) : base(_message) { 
+			this._What = What;
+		}
+
+		public invalid_client_id_error(string _message, System.Exception _inner, string What) : base(_message, _inner) { 
+			this._What = What;
+		}
+
+		public override string ToString() {
+			System.Text.StringBuilder _sb = new System.Text.StringBuilder("exception interfaces.indexing.invalid_client_id_error {\n");
+			_sb.Append("  Message: ");
+			_sb.Append(Message);
+			_sb.Append("\n");
+			_sb.Append("  string What = "); _sb.Append(What != null ? '"'+What+'"' : null); 
+			_sb.Append("\n");
+			if (InnerException != null) {
+				_sb.Append("  InnerException: ");
+				_sb.Append(InnerException.ToString());
+				_sb.Append("\n");
+			}
+			_sb.Append("}");
+			return _sb.ToString();
+		}
+
+		override public int GetHashCode() {
+			return base.GetHashCode();
+		}
+
+		override public bool Equals (object rhs) {
+			if(this == rhs) return true;
+			if (rhs == null) return false;
+			if (rhs is interfaces.indexing.invalid_client_id_error) {
+				interfaces.indexing.invalid_client_id_error _rhs = (interfaces.indexing.invalid_client_id_error) rhs;
+				bool _z = true;
+				_z = (What == _rhs.What) || (What != null && _rhs.What != null && What.Equals(_rhs.What));
+				return _z;
+			}
+			return false;
+		}
+	}
+
+}

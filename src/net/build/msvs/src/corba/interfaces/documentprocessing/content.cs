@@ -1,0 +1,11 @@
+namespace interfaces.documentprocessing
+{
+	//  Operation interface for Content interface
+	public interface content_callbackOperations
+	{
+		void ReceivedByProcessingEngine(string batchid);
+		void CompletedByProcessingEngine(string batchid, byte[] status);
+		void ReceivedByIndexingEngine(string batchid);
+		void PersistedByIndexingEngine(string batchid, byte[] status);
+	} // content_callbackOperations
+}

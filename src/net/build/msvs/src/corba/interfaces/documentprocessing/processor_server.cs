@@ -1,0 +1,10 @@
+namespace interfaces.documentprocessing
+{
+	//  Operation interface for Server Handling Content Flow Pipelines
+	public interface processor_serverOperations
+	{
+		void AddDocuments(byte[] documents);
+		void UpdateDocuments(byte[] documents);
+		void RemoveDocuments(byte[] doc_ids);
+	} // processor_serverOperations
+}

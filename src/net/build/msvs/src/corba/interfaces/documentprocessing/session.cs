@@ -1,0 +1,11 @@
+namespace interfaces.documentprocessing
+{
+	//  Operation interface for Session interface
+	public interface sessionOperations
+	{
+		void AddDocuments(byte[] documents);
+		void UpdateDocuments(byte[] documents);
+		void RemoveDocuments(byte[] doc_ids);
+		string GetSessionId();
+	} // sessionOperations
+}

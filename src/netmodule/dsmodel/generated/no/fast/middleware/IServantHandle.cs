@@ -1,0 +1,23 @@
+using no.fast.messages;
+using no.fast.middleware;
+
+
+namespace no.fast.middleware
+{
+  public interface IServantHandle
+  {
+    void Activate();
+
+    void Deactivate();
+
+    bool IsActive();
+
+    ServantName GetServantName();
+
+    string GetName();
+
+    string GetServantType();
+
+    string GetVersion();
+  }
+}

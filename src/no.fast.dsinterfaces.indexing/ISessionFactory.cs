@@ -1,0 +1,13 @@
+using netref = global::Borland.Janeva.NetRef;
+using globalization = global::System.Globalization;
+
+/* --------  DO NOT REMOVE THIS LINE, (Pro*Janeva CS, 1.1.3).   -------- */
+namespace no.fast.dsinterfaces.indexing {
+  public interface ISessionFactory  {
+    /* Return 'true' if the Janeva Server object is available. */
+    bool IsAvailable();
+    no.fast.dsinterfaces.indexing.ISession CreateSession(int ClientId);
+    void CloseSession(int ClientId);
+  }
+
+}

@@ -1,0 +1,15 @@
+using netref = global::Borland.Janeva.NetRef;
+using globalization = global::System.Globalization;
+using no.fast.messages.storageservice;
+
+/* --------  DO NOT REMOVE THIS LINE, (Pro*Janeva CS, 1.1.3).   -------- */
+namespace no.fast.dsinterfaces.storageservice {
+  public interface IDbReport  {
+    /* Return 'true' if the Janeva Server object is available. */
+    bool IsAvailable();
+    void Report(no.fast.messages.storageservice.IDbRecordset Record);
+    void ReportList(no.fast.messages.storageservice.IDbRecordsetlist Records);
+    void Flush();
+  }
+
+}

@@ -1,0 +1,20 @@
+using no.fast.cheetah;
+using no.fast.messages.documentmessages;
+
+namespace no.fast.messages.documentmessages
+{
+  public interface IBatchStatus : ICheetahMessage
+  {
+
+    // setter / getter for field 'stage'
+    BatchStage GetStage();
+    void SetStage(BatchStage v);
+
+    // setter / getter for array field 'errors'
+    System.Collections.ArrayList GetErrors();
+    void AddToErrors(IDocumentError tmp);
+    void SetErrors(System.Collections.ArrayList c);
+
+  }
+
+}

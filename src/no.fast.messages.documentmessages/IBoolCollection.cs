@@ -1,0 +1,16 @@
+using no.fast.cheetah;
+using no.fast.messages.documentmessages;
+
+namespace no.fast.messages.documentmessages
+{
+  public interface IBoolCollection : IKeyValuePair
+  {
+
+    // setter / getter for array field 'value'
+    System.Collections.ArrayList GetValue();
+    void AddToValue(bool tmp);
+    void SetValue(System.Collections.ArrayList c);
+
+  }
+
+}

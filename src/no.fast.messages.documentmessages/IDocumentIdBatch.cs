@@ -1,0 +1,20 @@
+using no.fast.cheetah;
+using no.fast.messages.documentmessages;
+
+namespace no.fast.messages.documentmessages
+{
+  public interface IDocumentIdBatch : ICheetahMessage
+  {
+
+    // setter / getter for field 'batchId'
+    string GetBatchId();
+    void SetBatchId(string v);
+
+    // setter / getter for array field 'docIds'
+    System.Collections.ArrayList GetDocIds();
+    void AddToDocIds(IDocumentId tmp);
+    void SetDocIds(System.Collections.ArrayList c);
+
+  }
+
+}

@@ -1,0 +1,15 @@
+using no.fast.cheetah;
+using no.fast.messages.documentmessages;
+
+namespace no.fast.messages.documentmessages
+{
+  public interface IInsertXml : IPartialUpdateOperation
+  {
+
+    // setter / getter for field 'keyValue'
+    IStringAttribute GetKeyValue();
+    void SetKeyValue(IStringAttribute v);
+
+  }
+
+}

@@ -3,6 +3,9 @@ using System;
 
 namespace interfaces.core {
 
+public interface fds_component : CORBA.Object, fds_componentOperations {
+}
+
 public sealed class fds_componentHelper : CORBA.InterfaceHelper {
 	static fds_componentHelper() {
 		CORBA.ORB.Init().RegisterAssembly( typeof(fds_componentHelper).Assembly );

@@ -42,7 +42,8 @@ public class Packer {
     NetworkOrderWriter packet_out = new no.fast.cheetah.NetworkOrderWriter(ms);
     packet_out.Write(621357103);
     msg.WriteObject(packet_out);
-    return ms.GetBuffer();
+    packet_out.Flush();
+    return ms.ToArray();
   }
 };
 }

@@ -40,6 +40,7 @@ namespace no.fast.messages.documentmessages
 
         public void AddToValue(byte[] tmp)
         {
+            value.Add(tmp);
         }
 
 
@@ -55,6 +56,7 @@ namespace no.fast.messages.documentmessages
             value = new ArrayList(tmp_size);
             for (int tmp_msgcode = 0; tmp_msgcode < tmp_size; tmp_msgcode++)
             {
+                value.Add(i.ReadBytes(i.ReadInt32()));
             }
         }
 
@@ -66,6 +68,9 @@ namespace no.fast.messages.documentmessages
             IEnumerator tmp_value = value.GetEnumerator();
             while (tmp_value.MoveNext())
             {
+                byte[] tmp = (byte[]) tmp_value.Current;
+                o.Write(tmp.Length);
+                o.Write(tmp);
             }
         }
 

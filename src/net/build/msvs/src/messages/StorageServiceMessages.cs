@@ -562,7 +562,8 @@ namespace no.fast.messages.storageservice
 			// Write the protocol version
 			o.Write(1692681052);
 			msg.WriteObject(o);
-			return outputStream.GetBuffer();
+			o.Flush();
+			return outputStream.ToArray();
 		}
 	}
 	#endregion class Packer

@@ -1,0 +1,60 @@
+using no.fast.dsinterfaces.core;
+using no.fast.middleware;
+using Xunit;
+
+namespace dsmodeldotnet.Tests
+{
+	public class CoreServiceTests
+	{
+		class Component : AbstractFdsComponentServant
+		{
+			public override string GetHostname()
+			{
+				return "host-1";
+			}
+		}
+
+		public CoreServiceTests()
+		{
+			TestOrb.Start();
+		}
+
+		[Fact]
+		public void ServantPublishedByNameIsReachedThroughItsFactory()
+		{
+			string name = TestOrb.NewName("core/component");
+			FdsComponentServantHandle handle = FdsComponentServantHandle.Create(new Component());
+			handle.Activate();
+			handle.Bind(name);
+
+			IFdsComponent component = FdsComponentFactory.CreateFdsComponent(name);
+			Assert.IsType<FdsComponentStubBridge>(component);
+			Assert.Equal("host-1", component.GetHostname());
+			Assert.True(component.IsAvailable());
+			handle.Deactivate();
+			Assert.False(component.IsAvailable());
+		}
+
+		[Fact]
+		public void BindingFollowsTheNamingTree()
+		{
+			string name = TestOrb.NewName("core/bound");
+			FdsComponentServantHandle first = FdsComponentServantHandle.Create(new Component());
+			FdsComponentServantHandle second = FdsComponentServantHandle.Create(new Component());
+			first.Activate();
+			second.Activate();
+			Assert.Throws<ServantNotActiveException>(() => FdsComponentServantHandle.Create(new Component()).Bind(name));
+			Assert.False(first.IsBound());
+			first.Bind(name);
+			Assert.True(first.IsBound());
+			Assert.Throws<AlreadyBoundException>(() => second.Bind(name));
+
+			first.Deactivate();
+			second.Bind(name);
+			Assert.Equal("host-1", FdsComponentFactory.CreateFdsComponent(name).GetHostname());
+			second.Unbind();
+			Assert.False(second.IsBound());
+			Assert.Throws<ResolveException>(() => FdsComponentFactory.CreateFdsComponent(name));
+		}
+	}
+}

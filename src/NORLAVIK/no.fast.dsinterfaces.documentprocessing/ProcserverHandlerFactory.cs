@@ -13,7 +13,7 @@ namespace no.fast.dsinterfaces.documentprocessing
             ServantName servantName = new ServantName(name, interfaceName, versionNumber);
             try
             {
-                NameService ns = Middleware.GetNameService();
+                INameservice ns = Middleware.GetNameService();
                 interfaces.documentprocessing.procserver_handler proc_server_ref = interfaces.documentprocessing.procserver_handlerHelper.Narrow(ns.Resolve(servantName));
                 if (proc_server_ref == null) 
                     throw new ResolveException("Can't narrow reference to type procserver_handler from component " + name + "(or it was nil)");

@@ -13,7 +13,7 @@ namespace no.fast.dsinterfaces.documentprocessing
             ServantName servantName = new ServantName(name, interfaceName, versionNumber);
             try
             {
-                NameService ns = Middleware.GetNameService();
+                INameservice ns = Middleware.GetNameService();
                 interfaces.documentprocessing.session proc_server_ref = interfaces.documentprocessing.sessionHelper.Narrow(ns.Resolve(servantName));
                 if (proc_server_ref == null) 
                     throw new ResolveException("Can't narrow reference to type session from component " + name + "(or it was nil)");

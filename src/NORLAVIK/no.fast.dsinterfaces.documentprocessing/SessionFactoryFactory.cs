@@ -13,7 +13,7 @@ namespace no.fast.dsinterfaces.documentprocessing
             ServantName servantName = new ServantName(name, interfaceName, versionNumber);
             try 
             {
-                NameService ns = Middleware.GetNameService();
+                INameservice ns = Middleware.GetNameService();
                 interfaces.documentprocessing.session_factory ref_ = interfaces.documentprocessing.session_factoryHelper.Narrow(ns.Resolve(servantName));
                 if (ref_ == null)
                     throw new ResolveException("Can't narrow reference to type session_factory from component " + name + "(or it was nil)");

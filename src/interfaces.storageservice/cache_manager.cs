@@ -1,0 +1,6 @@
+namespace interfaces.storageservice
+{
+  public interface cache_manager : CORBA.Object, cache_managerOperations
+  {
+  }
+}

@@ -1,0 +1,6 @@
+namespace interfaces.storageservice
+{
+  public interface db_report : CORBA.Object, db_reportOperations
+  {
+  }
+}

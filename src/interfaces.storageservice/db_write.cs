@@ -1,0 +1,6 @@
+namespace interfaces.storageservice
+{
+  public interface db_write : CORBA.Object, db_writeOperations
+  {
+  }
+}

@@ -143,4 +143,84 @@ public sealed class documentHelper : CORBA.Streamable {
     EMPTY_LIST = _value;
   }
 } // class documentHelper
+
+// The other typedefs of cheetah: read and written as a cheetah.
+public sealed class document_batchHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class document_id_batchHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class content_callback_optionsHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class status_updateHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class batch_statusHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class batch_infoHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class batch_listHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class document_idHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class document_statusHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class routing_infoHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class internal_idHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class rts_documentHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
+public sealed class rts_document_batchHelper {
+  public static byte[] Read( CORBA.InputStream input)
+  { return global::torrero.documentmessagesNS.cheetahHelper.Read( input); }
+  public static void Write( CORBA.OutputStream output, byte[] value)
+  { torrero.documentmessagesNS.cheetahHelper.Write( output, value); }
+}
 } // namespace torrero.documentmessagesNS

@@ -3,6 +3,13 @@ using System;
 
 namespace torrero {
 
+// IDL interface torrero::documentmessages: it has no operations; its module holds the message typedefs.
+public interface documentmessages : CORBA.Object, documentmessagesOperations {
+}
+
+public interface documentmessagesOperations {
+}
+
 public sealed class documentmessagesHelper : CORBA.InterfaceHelper {
 	static documentmessagesHelper() {
 		CORBA.ORB.Init().RegisterAssembly( typeof(documentmessagesHelper).Assembly );

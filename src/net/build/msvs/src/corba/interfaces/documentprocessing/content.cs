@@ -1,5 +1,9 @@
 namespace interfaces.documentprocessing
 {
+	public interface content_callback : CORBA.Object, content_callbackOperations
+	{
+	}
+
 	//  Operation interface for Content interface
 	public interface content_callbackOperations
 	{

@@ -1,5 +1,9 @@
 namespace interfaces.documentprocessing
 {
+	public interface processor_server : CORBA.Object, processor_serverOperations
+	{
+	}
+
 	//  Operation interface for Server Handling Content Flow Pipelines
 	public interface processor_serverOperations
 	{

@@ -1,5 +1,9 @@
 namespace interfaces.documentprocessing
 {
+	public interface procserver_handler : CORBA.Object, procserver_handlerOperations
+	{
+	}
+
 	//  Operation interface for Procserver Registration Interface
 	public interface procserver_handlerOperations
 	{

@@ -1,5 +1,9 @@
 namespace interfaces.documentprocessing
 {
+	public interface session : CORBA.Object, sessionOperations
+	{
+	}
+
 	//  Operation interface for Session interface
 	public interface sessionOperations
 	{

@@ -1,0 +1,6 @@
+namespace interfaces.statusservice
+{
+  public interface status : CORBA.Object, statusOperations
+  {
+  }
+}

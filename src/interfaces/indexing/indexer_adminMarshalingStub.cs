@@ -18,7 +18,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -34,7 +34,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -57,7 +57,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -73,7 +73,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -96,7 +96,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -112,7 +112,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -135,7 +135,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -151,7 +151,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -174,7 +174,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -190,7 +190,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -213,7 +213,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -229,7 +229,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -252,7 +252,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -268,7 +268,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -290,7 +290,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -306,7 +306,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -328,7 +328,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -344,7 +344,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -366,7 +366,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -382,7 +382,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -404,7 +404,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -420,7 +420,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -442,7 +442,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -458,7 +458,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -480,7 +480,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -496,7 +496,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -518,7 +518,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -534,7 +534,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -556,7 +556,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -572,7 +572,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {
@@ -594,7 +594,7 @@ namespace interfaces.indexing {
 					} catch (CORBA.ApplicationException ex_) {
 						CORBA.InputStream input__ = ex_.GetInputStream();
 						System.String id_ = ex_.GetRepId();
-						if (id_.Equals(interfaces.internal_errorHelper.GetRepId())) throw interfaces.internal_errorHelper.Read(input__);
+						if (id_.Equals(interfaces.indexing.internal_errorHelper.GetRepId())) throw interfaces.indexing.internal_errorHelper.Read(input__);
 						throw new CORBA.UNKNOWN("Unexpected User Exception: " + id_);
 					} catch (CORBA.RemarshalException) {
 						continue;
@@ -610,7 +610,7 @@ namespace interfaces.indexing {
 						so_.NormalCompletion();
 					} catch (System.Exception e) {
 						so_.ExceptionalCompletion(e);
-						interfaces.internal_error ex = e as interfaces.internal_error;
+						interfaces.indexing.internal_error ex = e as interfaces.indexing.internal_error;
 						if(ex != null) throw ex;
 						throw;
 					} finally {

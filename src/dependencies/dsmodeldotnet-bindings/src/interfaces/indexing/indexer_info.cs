@@ -1,11 +1,6 @@
 using System;
 using CORBA;
 using PortableServer;
-using HIntSetNS;
-using HStringSetNS;
-using HStringHashMapNS;
-using HIntKeyIntValHashMapNS;
-using HStringKeyIntValHashMapNS;
 using System.Runtime.CompilerServices;
 using torrero.documentmessagesNS;
 
@@ -26,27 +21,6 @@ public interface indexer_info_callbackOperations
 
 }
 
-
-public sealed partial class indexer_info_callbackHelper : InterfaceHelper
-{
-
-
-	public static void Write(OutputStream output, indexer_info_callback value)
-	{
-		output.WriteObject(value);
-	}
-
-	public static void Insert(Any any, indexer_info_callback value)
-	{
-		any.InsertObject(value, GetTypeCode());
-	}
-
-	public static string GetRepId()
-	{
-		return "IDL:interfaces/indexing/indexer_info_callback:1.1";
-	}
-
-}
 
 
 public class indexer_info_callbackMarshalingStub : ObjectMarshalingStub, indexer_info_callback

@@ -1,5 +1,9 @@
 namespace interfaces.indexing
 {
+	public interface indexer_admin : CORBA.Object, indexer_adminOperations
+	{
+	}
+
 	//  Operation interface for Indexer Admin interface
 	public interface indexer_adminOperations
 	{

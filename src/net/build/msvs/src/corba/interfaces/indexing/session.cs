@@ -1,5 +1,9 @@
 namespace interfaces.indexing
 {
+	public interface session : CORBA.Object, sessionOperations
+	{
+	}
+
 	//  Operation interface for Session interface
 	public interface sessionOperations
 	{

@@ -1,5 +1,9 @@
 namespace interfaces.indexing
 {
+	public interface session_factory : CORBA.Object, session_factoryOperations
+	{
+	}
+
 	//  Operation interface for Session Factory interface
 	public interface session_factoryOperations
 	{

@@ -21,6 +21,9 @@ namespace interfaces.configservice {
     //   COMPATIBILITY: Interface changed on Release 1.1
     // _____________________________________________
     ///</summary>
+	public interface config_callback : CORBA.Object, config_callbackOperations {
+	}
+
 	public interface config_callbackOperations {
 		void CollectionChanged(string collectionname);
 		void ClustersChanged();

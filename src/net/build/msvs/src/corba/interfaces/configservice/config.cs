@@ -1,5 +1,9 @@
 namespace interfaces.configservice
 {
+	public interface config : CORBA.Object, configOperations
+	{
+	}
+
 	//  Operation interface for ConfigService
 	public interface configOperations
 	{

@@ -1,5 +1,9 @@
 namespace interfaces.anchortext
 {
+	public interface server : CORBA.Object, serverOperations
+	{
+	}
+
 	//  Operation interface for External interface for Anchor Text Server
 	public interface serverOperations
 	{

@@ -74,8 +74,7 @@ namespace dsmodeldotnet.Tests
 			TestOrb.Start();
 			string name = TestOrb.NewName("anchortext/server");
 			ServerServantHandle handle = ServerServantHandle.Create(servant);
-			handle.Activate();
-			handle.Bind(name);
+			TestOrb.Publish(handle, name);
 			server = ServerFactory.CreateServer(name);
 		}
 

@@ -73,8 +73,7 @@ namespace dsmodeldotnet.Tests
 		{
 			ConfigServant servant = new ConfigServant();
 			ConfigServantHandle handle = ConfigServantHandle.Create(servant);
-			handle.Activate();
-			handle.Bind(name + "/config");
+			TestOrb.Publish(handle, name + "/config");
 			IConfig config = ConfigFactory.CreateConfig(name + "/config");
 
 			Assert.Equal(Msg.Describe(servant.GetContentDistributor()), Msg.Describe(config.GetContentDistributor()));
@@ -100,8 +99,7 @@ namespace dsmodeldotnet.Tests
 		{
 			Callback servant = new Callback();
 			ConfigCallbackServantHandle handle = ConfigCallbackServantHandle.Create(servant);
-			handle.Activate();
-			handle.Bind(name + "/callback");
+			TestOrb.Publish(handle, name + "/callback");
 			IConfigCallback callback = ConfigCallbackFactory.CreateConfigCallback(name + "/callback");
 			callback.CollectionChanged("news");
 			callback.ClustersChanged();

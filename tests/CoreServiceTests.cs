@@ -8,8 +8,12 @@ namespace dsmodeldotnet.Tests
 	{
 		class Component : AbstractFdsComponentServant
 		{
+			public bool Broken;
+
 			public override string GetHostname()
 			{
+				if (Broken)
+					throw new System.InvalidOperationException("broken");
 				return "host-1";
 			}
 		}
@@ -23,16 +27,19 @@ namespace dsmodeldotnet.Tests
 		public void ServantPublishedByNameIsReachedThroughItsFactory()
 		{
 			string name = TestOrb.NewName("core/component");
-			FdsComponentServantHandle handle = FdsComponentServantHandle.Create(new Component());
-			handle.Activate();
-			handle.Bind(name);
+			Component servant = new Component();
+			FdsComponentServantHandle handle = FdsComponentServantHandle.Create(servant);
+			TestOrb.Publish(handle, name);
 
 			IFdsComponent component = FdsComponentFactory.CreateFdsComponent(name);
 			Assert.IsType<FdsComponentStubBridge>(component);
 			Assert.Equal("host-1", component.GetHostname());
 			Assert.True(component.IsAvailable());
+			servant.Broken = true;
+			Assert.Throws<SystemException>(() => component.GetHostname());
 			handle.Deactivate();
 			Assert.False(component.IsAvailable());
+			Assert.Throws<SystemException>(() => component.GetHostname());
 		}
 
 		[Fact]

@@ -114,8 +114,7 @@ namespace dsmodeldotnet.Tests
 		{
 			TestOrb.Start();
 			SessionFactoryServantHandle handle = SessionFactoryServantHandle.Create(factory);
-			handle.Activate();
-			handle.Bind(name + "/factory");
+			TestOrb.Publish(handle, name + "/factory");
 			ContentCallbackServantHandle.Create(callback).Activate();
 		}
 
@@ -159,12 +158,10 @@ namespace dsmodeldotnet.Tests
 		{
 			Handler handler = new Handler();
 			ProcserverHandlerServantHandle handlerHandle = ProcserverHandlerServantHandle.Create(handler);
-			handlerHandle.Activate();
-			handlerHandle.Bind(name + "/handler");
+			TestOrb.Publish(handlerHandle, name + "/handler");
 			ProcessorServer server = new ProcessorServer();
 			ProcessorServerServantHandle serverHandle = ProcessorServerServantHandle.Create(server);
-			serverHandle.Activate();
-			serverHandle.Bind(name + "/server");
+			TestOrb.Publish(serverHandle, name + "/server");
 
 			IProcserverHandler remote = ProcserverHandlerFactory.CreateProcserverHandler(name + "/handler");
 			remote.RegisterProcserver(server, "ps1", 2);

@@ -124,13 +124,7 @@ namespace dsmodeldotnet.Tests
 		public IndexingTests()
 		{
 			TestOrb.Start();
-			Publish("factory", SessionFactoryServantHandle.Create(factory));
-		}
-
-		private void Publish(string suffix, no.fast.middleware.AbstractServantHandle handle)
-		{
-			handle.Activate();
-			handle.Bind(name + "/" + suffix);
+			TestOrb.Publish(SessionFactoryServantHandle.Create(factory), name + "/factory");
 		}
 
 		[Fact]
@@ -149,7 +143,7 @@ namespace dsmodeldotnet.Tests
 		{
 			ISession session = SessionFactoryFactory.CreateSessionFactory(name + "/factory").CreateSession(1);
 			Session servant = new Session();
-			Publish("session", SessionServantHandle.Create(servant));
+			TestOrb.Publish(SessionServantHandle.Create(servant), name + "/session");
 			IRtsDocumentBatch docs = Doc.CreateRtsDocumentBatch("b1", MessagesTests.List(Doc.CreateRtsDocument("d1", "<x/>", "news")));
 			IInternalDocumentIdBatch ids = Doc.CreateInternalDocumentIdBatch("b2", MessagesTests.List(Doc.CreateInternalId("i1", "news")));
 			IInternalPartialUpdateBatch updates = MessagesTests.PartialUpdateBatch();
@@ -181,7 +175,7 @@ namespace dsmodeldotnet.Tests
 		[Fact]
 		public void IndexerInfoReportsStatisticsAndContents()
 		{
-			Publish("info", IndexerInfoServantHandle.Create(new Info()));
+			TestOrb.Publish(IndexerInfoServantHandle.Create(new Info()), name + "/info");
 			IIndexerInfo info = IndexerInfoFactory.CreateIndexerInfo(name + "/info");
 			Assert.Equal(3, info.GetApiqueueSize());
 			Assert.Equal(1000, info.GetTotalNumDocs());
@@ -201,7 +195,7 @@ namespace dsmodeldotnet.Tests
 		public void AdministrationReachesTheServant()
 		{
 			Admin servant = new Admin();
-			Publish("admin", IndexerAdminServantHandle.Create(servant));
+			TestOrb.Publish(IndexerAdminServantHandle.Create(servant), name + "/admin");
 			IIndexerAdmin admin = IndexerAdminFactory.CreateIndexerAdmin(name + "/admin");
 			admin.SetSmallestIndexDelay(1);
 			admin.SetBlacklistInterval(2);

@@ -137,6 +137,11 @@ namespace dsmodeldotnet.Tests
 			Assert.Throws<PacketException>(() => no.fast.messages.anchortextmessages.Packer.Instance.UnpackUriEquivalence(uris));
 			Assert.Throws<PacketException>(() => no.fast.messages.storageservice.Packer.Instance.UnpackDbRecordset(keys));
 			Assert.Throws<PacketException>(() => no.fast.messages.documentmessages.Packer.Instance.UnpackDocumentBatch(batch));
+
+			byte[] routing = no.fast.messages.documentmessages.Packer.Instance.Pack(Doc.CreateRoutingInfo());
+			for (int i = routing.Length - 4; i < routing.Length; i++)
+				routing[i] = 0xff;
+			Assert.Throws<PacketException>(() => no.fast.messages.documentmessages.Packer.Instance.UnpackRoutingInfo(routing));
 		}
 	}
 }

@@ -128,17 +128,11 @@ namespace dsmodeldotnet.Tests
 			ContentCallbackServantHandle.Create(callback).Activate();
 		}
 
-		private void Publish(string suffix, no.fast.middleware.AbstractServantHandle handle)
-		{
-			handle.Activate();
-			handle.Bind(name + "/" + suffix);
-		}
-
 		[Fact]
 		public void StatusQueriesReturnWhatTheServantBuilds()
 		{
 			Status servant = new Status();
-			Publish("status", StatusServantHandle.Create(servant));
+			TestOrb.Publish(StatusServantHandle.Create(servant), name + "/status");
 			IStatus status = StatusFactory.CreateStatus(name + "/status");
 			IDocumentId id = Doc.CreateDocumentId("d1", "col");
 			IDocumentIdBatch ids = Doc.CreateDocumentIdBatch("ids", MessagesTests.List(id, Doc.CreateDocumentId("d2", "col")));
@@ -156,7 +150,7 @@ namespace dsmodeldotnet.Tests
 		public void RegisteredCallbackListenerReceivesStatusUpdates()
 		{
 			Status servant = new Status();
-			Publish("listener", StatusServantHandle.Create(servant));
+			TestOrb.Publish(StatusServantHandle.Create(servant), name + "/listener");
 			StatusFactory.CreateStatus(name + "/listener").RegisterCallbackListener(callback, options);
 			Assert.Equal(Msg.Describe(options), Msg.Describe(servant.Options));
 			servant.Callback.CompletedByProcessingEngine("b7", statusUpdate);
@@ -167,7 +161,7 @@ namespace dsmodeldotnet.Tests
 		public void BatchesAreRegisteredWithTheirCallback()
 		{
 			Update servant = new Update();
-			Publish("register", UpdateServantHandle.Create(servant));
+			TestOrb.Publish(UpdateServantHandle.Create(servant), name + "/register");
 			IUpdate update = UpdateFactory.CreateUpdate(name + "/register");
 			IDocumentIdBatch batch = Doc.CreateDocumentIdBatch("b1", MessagesTests.List(Doc.CreateDocumentId("d1", "col")));
 			update.RegisterAddBatch(batch, callback, options);
@@ -188,7 +182,7 @@ namespace dsmodeldotnet.Tests
 		public void RoutingCompletionAndCollectionsReachTheUpdateServant()
 		{
 			Update servant = new Update();
-			Publish("update", UpdateServantHandle.Create(servant));
+			TestOrb.Publish(UpdateServantHandle.Create(servant), name + "/update");
 			IUpdate update = UpdateFactory.CreateUpdate(name + "/update");
 			Assert.Equal(Msg.Describe(servant.GetRoutingInfo("b2")), Msg.Describe(update.GetRoutingInfo("b2")));
 			Assert.Equal("unknown", Assert.Throws<UnknownBatchError>(() => update.GetRoutingInfo("unknown")).GetWhat());
@@ -205,7 +199,7 @@ namespace dsmodeldotnet.Tests
 		public void ConsoleCallsReachTheConfigurationServant()
 		{
 			Console servant = new Console();
-			Publish("console", ConfigurationServantHandle.Create(servant));
+			TestOrb.Publish(ConfigurationServantHandle.Create(servant), name + "/console");
 			IConfiguration console = ConfigurationFactory.CreateConfiguration(name + "/console");
 			console.SetConfiguration(3, 2);
 			console.SetIndexEngineConfig(4);

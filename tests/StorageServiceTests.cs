@@ -196,11 +196,9 @@ namespace dsmodeldotnet.Tests
 			TestOrb.Start();
 			manager.Access = new AccessFactoryServant { Tables = manager.Tables };
 			CacheManagerServantHandle handle = CacheManagerServantHandle.Create(manager);
-			handle.Activate();
-			handle.Bind(name + "/cache");
+			TestOrb.Publish(handle, name + "/cache");
 			DbAccessFactoryServantHandle access = DbAccessFactoryServantHandle.Create(manager.Access);
-			access.Activate();
-			access.Bind(name + "/access");
+			TestOrb.Publish(access, name + "/access");
 			manager.Tables.Data["docs"] = new SortedDictionary<string, IDbRecordset>();
 		}
 
@@ -210,12 +208,6 @@ namespace dsmodeldotnet.Tests
 			record.SetKey(key);
 			((IDbRecord)record.GetRecords()[1]).AddToFields(Storage.CreateDbIntfield("n", value));
 			return record;
-		}
-
-		private void Publish(string suffix, no.fast.middleware.AbstractServantHandle handle)
-		{
-			handle.Activate();
-			handle.Bind(name + "/" + suffix);
 		}
 
 		[Fact]
@@ -254,8 +246,8 @@ namespace dsmodeldotnet.Tests
 		public void WrittenRecordsAreReadBackByKey()
 		{
 			SortedDictionary<string, IDbRecordset> table = manager.Tables.Data["docs"];
-			Publish("write", DbWriteServantHandle.Create(new Writer { Table = table, Log = manager.Tables.Log }));
-			Publish("read", DbRandomReadServantHandle.Create(new Reader { Table = table }));
+			TestOrb.Publish(DbWriteServantHandle.Create(new Writer { Table = table, Log = manager.Tables.Log }), name + "/write");
+			TestOrb.Publish(DbRandomReadServantHandle.Create(new Reader { Table = table }), name + "/read");
 			IDbWrite write = DbWriteFactory.CreateDbWrite(name + "/write");
 			IDbRandomRead read = DbRandomReadFactory.CreateDbRandomRead(name + "/read");
 
@@ -285,7 +277,7 @@ namespace dsmodeldotnet.Tests
 			SortedDictionary<string, IDbRecordset> table = manager.Tables.Data["docs"];
 			table["a"] = Record("a", 1);
 			table["b"] = Record("b", 2);
-			Publish("iterate", DbSequentialReadServantHandle.Create(new Iterator { Table = table, Log = manager.Tables.Log }));
+			TestOrb.Publish(DbSequentialReadServantHandle.Create(new Iterator { Table = table, Log = manager.Tables.Log }), name + "/iterate");
 			IDbSequentialRead iterate = DbSequentialReadFactory.CreateDbSequentialRead(name + "/iterate");
 
 			Assert.Equal(Msg.Describe(table["a"]), Msg.Describe(iterate.First()));
@@ -300,7 +292,7 @@ namespace dsmodeldotnet.Tests
 		[Fact]
 		public void ReportsReachTheServant()
 		{
-			Publish("report", DbReportServantHandle.Create(new Reporter { Log = manager.Tables.Log }));
+			TestOrb.Publish(DbReportServantHandle.Create(new Reporter { Log = manager.Tables.Log }), name + "/report");
 			IDbReport report = DbReportFactory.CreateDbReport(name + "/report");
 			IDbRecordsetlist list = Storage.CreateDbRecordsetlist(MessagesTests.List(Record("x", 9)));
 			report.Report(Record("r", 1));

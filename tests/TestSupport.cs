@@ -20,6 +20,13 @@ namespace dsmodeldotnet.Tests
 		{
 		}
 
+		/// <summary>Publishes a servant by name: Activate, then Bind.</summary>
+		public static void Publish(AbstractServantHandle handle, string name)
+		{
+			handle.Activate();
+			handle.Bind(name);
+		}
+
 		private static int names;
 
 		/// <summary>A name of its own for each published servant.</summary>

@@ -9,7 +9,7 @@ namespace dsmodeldotnet.Tests
 {
 	public class DocumentProcessingTests
 	{
-		class Callback : AbstractContentCallbackServant
+		internal class Callback : AbstractContentCallbackServant
 		{
 			public readonly List<string> Log = new List<string>();
 

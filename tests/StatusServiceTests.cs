@@ -11,15 +11,6 @@ namespace dsmodeldotnet.Tests
 {
 	public class StatusServiceTests
 	{
-		class Callback : AbstractContentCallbackServant
-		{
-			public readonly List<string> Log = new List<string>();
-			public override void ReceivedByProcessingEngine(string batchId) { Log.Add("received " + batchId); }
-			public override void CompletedByProcessingEngine(string batchId, IStatusUpdate status) { Log.Add("completed " + batchId + Msg.Describe(status)); }
-			public override void ReceivedByIndexingEngine(string batchId) { }
-			public override void PersistedByIndexingEngine(string batchId, IStatusUpdate status) { }
-		}
-
 		class Status : AbstractStatusServant
 		{
 			public IContentCallback Callback;
@@ -117,7 +108,7 @@ namespace dsmodeldotnet.Tests
 		}
 
 		private readonly string name = TestOrb.NewName("status/");
-		private readonly Callback callback = new Callback();
+		private readonly DocumentProcessingTests.Callback callback = new DocumentProcessingTests.Callback();
 		private readonly IContentCallbackOptions options = Doc.CreateContentCallbackOptions(false, true, false, true);
 		private readonly IStatusUpdate statusUpdate = Doc.CreateStatusUpdate(true, "", MessagesTests.List(
 			Doc.CreateDocumentError(Doc.CreateDocumentId("d", "col"), "m", "e")));
@@ -154,7 +145,7 @@ namespace dsmodeldotnet.Tests
 			StatusFactory.CreateStatus(name + "/listener").RegisterCallbackListener(callback, options);
 			Assert.Equal(Msg.Describe(options), Msg.Describe(servant.Options));
 			servant.Callback.CompletedByProcessingEngine("b7", statusUpdate);
-			Assert.Equal(new[] { "completed b7" + Msg.Describe(statusUpdate) }, callback.Log);
+			Assert.Equal(new[] { "completed by processing b7 " + Msg.Describe(statusUpdate) }, callback.Log);
 		}
 
 		[Fact]
@@ -169,7 +160,7 @@ namespace dsmodeldotnet.Tests
 			update.RegisterDeleteBatch(batch, callback, options);
 			string rest = " " + Msg.Describe(batch) + " " + Msg.Describe(options);
 			Assert.Equal(new[] { "add" + rest, "update" + rest, "delete" + rest }, servant.Log);
-			Assert.Equal(new[] { "received b1", "received b1", "received b1" }, callback.Log);
+			Assert.Equal(new[] { "received by processing b1", "received by processing b1", "received by processing b1" }, callback.Log);
 
 			IDocumentIdBatch recovering = Doc.CreateDocumentIdBatch("recovering");
 			Assert.Equal("recovering", Assert.Throws<InRecoveryMode>(() => update.RegisterAddBatch(recovering, callback, options)).GetWhat());

@@ -61,6 +61,8 @@ namespace dsmodeldotnet.Tests
 			Assert.Equal("host-1", FdsComponentFactory.CreateFdsComponent(name).GetHostname());
 			second.Unbind();
 			Assert.False(second.IsBound());
+			second.Unbind();
+			Assert.False(second.IsBound());
 			Assert.Throws<ResolveException>(() => FdsComponentFactory.CreateFdsComponent(name));
 		}
 	}

@@ -56,8 +56,15 @@ namespace no.fast.middleware
 
 		public void  Unbind(ServantName name)
 		{
-			NamingContextExt context = CreateContexts(name.GetName());
-			context.Unbind(context.ToName(CreateFullName(name)));
+			try
+			{
+				NamingContextExt context = CreateContexts(name.GetName());
+				context.Unbind(context.ToName(CreateFullName(name)));
+			}
+			catch (NotFound e)
+			{
+				throw new BindException("Failed to unbind " + CreateFullName(name) + ": " + e, e);
+			}
 		}
 		
 

@@ -89,7 +89,9 @@ namespace dsmodeldotnet.Tests
 			config.CollectionDeleted("old");
 			Assert.Equal(new[] { "old" }, servant.Deleted);
 
-			Assert.Equal("no cluster missing", Assert.Throws<ConfigException>(() => config.GetClusterSearchDispatcher("missing")).GetMessage());
+			ConfigException thrown = Assert.Throws<ConfigException>(() => config.GetClusterSearchDispatcher("missing"));
+			Assert.Equal("no cluster missing", thrown.GetMessage());
+			Assert.Equal("no cluster missing", thrown.Message);
 			Assert.Equal("no cluster missing", Assert.Throws<ConfigException>(() => config.GetClusterCollections("missing")).GetMessage());
 			Assert.Equal("no cluster missing", Assert.Throws<ConfigException>(() => config.GetNumClusterColumnRows("missing", 1)).GetMessage());
 		}

@@ -8,7 +8,7 @@ namespace no.fast.dsinterfaces.configservice {
         ///<summary>exception with no arguments</summary>
         public ConfigException() {}
         ///<summary>exception with simple string wargument</summary>
-        public ConfigException(string Message) {
+        public ConfigException(string Message) : base(Message) {
             this.Message=Message;
         }
         ///<summary>Read the exception message. It will describe

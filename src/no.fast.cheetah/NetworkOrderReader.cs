@@ -63,7 +63,7 @@ namespace no.fast.cheetah
 			// get an int of them
 			int bytenum = System.BitConverter.ToInt32(bytes, 0);
 			// convert to host order
-			bytes = System.BitConverter.GetBytes(System.Net.IPAddress.NetworkToHostOrder((int) bytenum));
+			bytes = System.BitConverter.GetBytes(System.Net.IPAddress.NetworkToHostOrder(bytenum));
 			// convert back to a float and return
 			return System.BitConverter.ToSingle(bytes, 0);
 		}
@@ -80,7 +80,7 @@ namespace no.fast.cheetah
 			// get a long of them
 			long bytenum = System.BitConverter.ToInt64(bytes, 0);
 			// convert to host order
-			bytes = System.BitConverter.GetBytes(System.Net.IPAddress.NetworkToHostOrder((long) bytenum));
+			bytes = System.BitConverter.GetBytes(System.Net.IPAddress.NetworkToHostOrder(bytenum));
 			// convert back to a double and return
 			return System.BitConverter.ToDouble(bytes, 0);
 		}

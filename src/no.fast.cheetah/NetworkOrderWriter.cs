@@ -39,7 +39,7 @@ namespace no.fast.cheetah
 			// get an int of them
 			int bytenum = System.BitConverter.ToInt32(bytes, 0);
 			// convert to network order
-			base.Write(System.Net.IPAddress.HostToNetworkOrder((int) bytenum));
+			base.Write(System.Net.IPAddress.HostToNetworkOrder(bytenum));
 		}
 
 		/// <summary>Writes an eight-byte floating point value to the current stream.</summary>
@@ -50,7 +50,7 @@ namespace no.fast.cheetah
 			// get a long of them
 			long bytenum = System.BitConverter.ToInt64(bytes, 0);
 			// convert to network order
-			base.Write(System.Net.IPAddress.HostToNetworkOrder((long) bytenum));
+			base.Write(System.Net.IPAddress.HostToNetworkOrder(bytenum));
 		}
 
 		/// <summary>Writes a string to this stream.</summary>

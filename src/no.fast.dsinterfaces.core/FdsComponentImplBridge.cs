@@ -1,7 +1,6 @@
 namespace no.fast.dsinterfaces.core
 {
 	using interfaces.core;
-	using no.fast.messages.configservice;
 
 	// Class only used internaly
 	class FdsComponentImplBridge : fds_componentPOA
@@ -23,8 +22,7 @@ namespace no.fast.dsinterfaces.core
 		{
 			try 
 			{
-				System.String __return = impl.GetHostname();
-				return __return;
+				return impl.GetHostname();
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{

@@ -2,7 +2,6 @@ namespace no.fast.dsinterfaces.core
 {
 	using System;
 	using interfaces.core;
-	using no.fast.messages.configservice;
 
 	///<summary>
 	///Implementation of the stub
@@ -43,8 +42,7 @@ namespace no.fast.dsinterfaces.core
 		{
 			try 
 			{
-				System.String __return = stub.GetHostname();
-				return __return;
+				return stub.GetHostname();
 			} 
 			catch (CORBA.SystemException ex)
 			{

@@ -4,7 +4,7 @@ using PortableServer;
 using CosNaming;
 namespace no.fast.middleware {
     ///<summary>Class holding references to a servant.
-    ///<p>This handle class is used to register a servant in the COBRA
+    ///<p>This handle class is used to register a servant in the CORBA
     ///ORB. By using this two-step scheme, we are able to make local
     ///references to a servant instead of making CORBA objects for each
     ///servant. This will most likely speed up communication with the servant.</p></summary>

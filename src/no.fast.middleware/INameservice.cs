@@ -1,9 +1,3 @@
-using no.fast;
-
-
-using no.fast.messages;
-using no.fast.middleware;
-
 namespace no.fast.middleware
 {
   public interface INameservice

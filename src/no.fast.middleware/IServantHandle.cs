@@ -1,7 +1,3 @@
-using no.fast.messages;
-using no.fast.middleware;
-
-
 namespace no.fast.middleware
 {
   public interface IServantHandle

@@ -1,7 +1,6 @@
 using System;
 using no.fast.cheetah;
 
-
 namespace no.fast.messages.documentmessages
 {
   internal class PartialUpdateOperation : IPartialUpdateOperation, ICheetahMessage

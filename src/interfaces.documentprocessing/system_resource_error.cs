@@ -1,0 +1,78 @@
+using System;
+using System.Collections;
+
+namespace interfaces.documentprocessing {
+    [Serializable()]
+    public sealed class system_resource_error : CORBA.UserException {
+        #region What member
+        private string _What;
+        public string What {
+            get {
+              return _What;
+            }
+            set {
+              _What = value;
+            }
+        }
+        #endregion
+        #region Constructors
+        public system_resource_error()
+            : base(system_resource_errorHelper.GetRepId())
+        {
+        }
+        public system_resource_error(string What)
+            : this()
+        {
+            this._What = What;
+        }
+        public system_resource_error(string _message, string What)
+            : base(_message)
+        {
+            this._What = What;
+        }
+        public system_resource_error(string _message, System.Exception _inner, string What)
+            : base(_message, _inner)
+        {
+            this._What = What;
+        }
+        #endregion
+        #region String conversion
+        public override System.String ToString() {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder("exception interfaces.documentprocessing.system_resource_error {\n");
+            sb.Append("  Message: ");
+            sb.Append(Message);
+            sb.Append("\n");
+            sb.Append("" + "  string What = ");
+            sb.Append("" + (What != null ? '"' + What + '"' : null));
+            sb.Append("\n");
+            if (InnerException != null) {
+                sb.Append("  InnerException: ");
+                sb.Append(InnerException.ToString());
+                sb.Append("\n");
+            }
+            sb.Append('}');
+            return sb.ToString();
+        }
+        #endregion
+        #region equals and hashcode
+        public override int GetHashCode() {
+            return base.GetHashCode();
+        }
+        public override bool Equals(System.Object rhs) {
+            if (this == rhs)
+              return true;
+            if (rhs == null)
+              return false;
+            if (rhs is system_resource_error) {
+                system_resource_error _rhs = (system_resource_error)rhs;
+                bool _eq = true;
+                _eq = _eq 
+                      && (_What == _rhs.What 
+                      || (_What != null && _rhs.What != null && _What.Equals(_rhs.What)));
+                return _eq;
+            }
+            return false;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Collections;
+
+namespace torrero.documentmessagesNS {
+    public sealed class internal_document_id_batchHelper : CORBA.Streamable {
+        #region fields
+        public byte[] Value;
+        #endregion
+        #region constructors
+        public internal_document_id_batchHelper () 
+        {
+        }
+        public internal_document_id_batchHelper(byte[] value)
+        {
+            Value = value;
+        }
+        #endregion
+        #region instance methods
+        public void Read_ (CORBA.InputStream input) {
+            Value = Read(input);
+        }
+        public void Write_ (CORBA.OutputStream output) {
+            Write(output,Value);
+        }
+        public CORBA.TypeCode GetTypeCode_ () {
+            return GetTypeCode();
+        }
+        #endregion
+        #region class methods
+        public static byte[] Read (CORBA.InputStream input) {
+            byte[] result = cheetahHelper.Read(input);
+            return result;
+        }
+        public static void Write (CORBA.OutputStream output, byte[] value) {
+            cheetahHelper.Write(output,value);
+        }
+        public static void Insert (CORBA.Any any, byte[] value) {
+            any.SetTypeCode(GetTypeCode());
+            any.InsertStreamable(new internal_document_id_batchHelper(value));
+        }
+        public static byte[] Extract (CORBA.Any any) {
+            byte[] result;
+            internal_document_id_batchHelper tmpStreamable = new internal_document_id_batchHelper();
+            any.ExtractStreamable(tmpStreamable);
+            result = tmpStreamable.Value;
+            return result;
+        }
+        #region TypeCode
+        private static CORBA.TypeCode _type = null;
+        public static CORBA.TypeCode GetTypeCode () {
+            if (_type == null) {
+                lock (typeof(CORBA.TypeCode)) {
+                    if (_type == null) {
+                        CORBA.TypeCode _tmp0 = cheetahHelper.GetTypeCode();
+                        _type = CORBA.ORB.Init().CreateAliasTc(
+                        	GetRepId(),
+                        	"internal_document_id_batch",
+                        	_tmp0);
+                    }
+                }
+            }
+            return _type;
+        }
+        #endregion
+        #region RepositoryId
+    	public static string GetRepId () {
+    		return "IDL:torrero/documentmessages/internal_document_id_batch:1.0";
+    	}
+        #endregion
+        #region empty list
+    	private static byte[] EMPTY_LIST = new byte[0];
+    	public static byte[] GetEmptyList () {
+    		return EMPTY_LIST;
+    	}
+        #endregion
+        #endregion
+    }
+}

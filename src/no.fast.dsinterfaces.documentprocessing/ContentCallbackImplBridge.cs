@@ -24,7 +24,7 @@ namespace no.fast.dsinterfaces.documentprocessing
 		{
 			try 
 			{
-				impl.ReceivedByProcessingEngine((System.String)batchid);
+				impl.ReceivedByProcessingEngine(batchid);
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{
@@ -43,7 +43,7 @@ namespace no.fast.dsinterfaces.documentprocessing
 		{
 			try 
 			{
-				impl.CompletedByProcessingEngine((System.String)batchid, 
+				impl.CompletedByProcessingEngine(batchid, 
 					Packer.Instance.UnpackStatusUpdate(status));
 			} 
 			catch (no.fast.middleware.SystemException se)
@@ -63,7 +63,7 @@ namespace no.fast.dsinterfaces.documentprocessing
 		{
 			try 
 			{
-				impl.ReceivedByIndexingEngine((System.String)batchid);
+				impl.ReceivedByIndexingEngine(batchid);
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{
@@ -82,7 +82,7 @@ namespace no.fast.dsinterfaces.documentprocessing
 		{
 			try 
 			{
-				impl.PersistedByIndexingEngine((System.String)batchid, 
+				impl.PersistedByIndexingEngine(batchid, 
 					Packer.Instance.UnpackStatusUpdate(status));
 			} 
 			catch (no.fast.middleware.SystemException se)

@@ -14,10 +14,10 @@ namespace no.fast.dsinterfaces.documentprocessing
             try
             {
                 INameservice ns = Middleware.GetNameService();
-                interfaces.documentprocessing.procserver_handler proc_server_ref = interfaces.documentprocessing.procserver_handlerHelper.Narrow(ns.Resolve(servantName));
-                if (proc_server_ref == null) 
+                interfaces.documentprocessing.procserver_handler handler_ref = interfaces.documentprocessing.procserver_handlerHelper.Narrow(ns.Resolve(servantName));
+                if (handler_ref == null) 
                     throw new ResolveException("Can't narrow reference to type procserver_handler from component " + name + "(or it was nil)");
-                return new ProcserverHandlerStubBridge(proc_server_ref);
+                return new ProcserverHandlerStubBridge(handler_ref);
             }
             catch (CORBA.BAD_PARAM ex) 
             {

@@ -14,10 +14,10 @@ namespace no.fast.dsinterfaces.documentprocessing
             try
             {
                 INameservice ns = Middleware.GetNameService();
-                interfaces.documentprocessing.session proc_server_ref = interfaces.documentprocessing.sessionHelper.Narrow(ns.Resolve(servantName));
-                if (proc_server_ref == null) 
+                interfaces.documentprocessing.session session_ref = interfaces.documentprocessing.sessionHelper.Narrow(ns.Resolve(servantName));
+                if (session_ref == null) 
                     throw new ResolveException("Can't narrow reference to type session from component " + name + "(or it was nil)");
-                return new SessionStubBridge(proc_server_ref);
+                return new SessionStubBridge(session_ref);
             }
             catch (CORBA.BAD_PARAM ex) 
             {

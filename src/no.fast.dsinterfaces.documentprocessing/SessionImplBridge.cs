@@ -1,9 +1,6 @@
 namespace no.fast.dsinterfaces.documentprocessing {
 using System;
-using IDocumentBatch = no.fast.messages.documentmessages.IDocumentBatch;
-using IDocumentIdBatch = no.fast.messages.documentmessages.IDocumentIdBatch;
 using Packer = no.fast.messages.documentmessages.Packer;
-using SystemExceptionHandle = no.fast.middleware.SystemException;
 internal class SessionImplBridge : interfaces.documentprocessing.sessionPOA {
   public SessionImplBridge(ISession impl) {
     this.impl = impl;

@@ -1,7 +1,5 @@
 namespace no.fast.dsinterfaces.documentprocessing {
-using Middelware = no.fast.middleware.Middleware;
 using no.fast.middleware;
-using DocumentAPI = interfaces.documentprocessing;
 public class SessionServantHandle : no.fast.middleware.AbstractServantHandle {
   
     static string versionNumber = "1.1";

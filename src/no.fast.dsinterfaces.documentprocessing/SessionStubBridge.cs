@@ -3,7 +3,6 @@ using System;
 using IDocumentBatch = no.fast.messages.documentmessages.IDocumentBatch;
 using IDocumentIdBatch = no.fast.messages.documentmessages.IDocumentIdBatch;
 using Packer = no.fast.messages.documentmessages.Packer;
-using NameServiceResolutionException = no.fast.middleware.ResolveException;
 public class SessionStubBridge : no.fast.dsinterfaces.documentprocessing.ISession {
     public bool IsAvailable() {
 	bool available = false;

@@ -235,9 +235,9 @@ namespace interfaces
           case 8:
             try
             {
-              string _collecton = input.ReadString();
+              string _collection = input.ReadString();
               int _rts_column = input.ReadLong();
-              _self.CollectionRemovedFromRts( _collecton,  _rts_column);
+              _self.CollectionRemovedFromRts( _collection,  _rts_column);
               output = _handler.CreateReply();
             }
             catch (interfaces.statusservice.in_recovery_mode ex1)

@@ -38,7 +38,7 @@ namespace no.fast.dsinterfaces.statusservice
             if (Cb is no.fast.dsinterfaces.documentprocessing.ContentCallbackStubBridge)
             {
                 no.fast.dsinterfaces.documentprocessing.ContentCallbackStubBridge cBr = (no.fast.dsinterfaces.documentprocessing.ContentCallbackStubBridge)Cb;
-                // it is a DocumentProcessing stubbridge. Get coba object it is carrying.
+                // it is a DocumentProcessing stubbridge. Get CORBA object it is carrying.
                 cbTmp = cBr.GetCorbaStub();
             }
             else
@@ -93,7 +93,7 @@ namespace no.fast.dsinterfaces.statusservice
             if (Cb is no.fast.dsinterfaces.documentprocessing.ContentCallbackStubBridge)
             {
                 no.fast.dsinterfaces.documentprocessing.ContentCallbackStubBridge cBr = (no.fast.dsinterfaces.documentprocessing.ContentCallbackStubBridge)Cb;
-                // it is a DocumentProcessing stubbridge. Get coba object it is carrying.
+                // it is a DocumentProcessing stubbridge. Get CORBA object it is carrying.
                 cbTmp = cBr.GetCorbaStub();
             }
             else
@@ -148,7 +148,7 @@ namespace no.fast.dsinterfaces.statusservice
             if (Cb is no.fast.dsinterfaces.documentprocessing.ContentCallbackStubBridge)
             {
                 no.fast.dsinterfaces.documentprocessing.ContentCallbackStubBridge cBr = (no.fast.dsinterfaces.documentprocessing.ContentCallbackStubBridge)Cb;
-                // it is a DocumentProcessing stubbridge. Get coba object it is carrying.
+                // it is a DocumentProcessing stubbridge. Get CORBA object it is carrying.
                 cbTmp = cBr.GetCorbaStub();
             }
             else

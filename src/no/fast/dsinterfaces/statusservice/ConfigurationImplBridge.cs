@@ -1,7 +1,6 @@
 using System;
 using CORBA;
 using interfaces.statusservice;
-using StringHolder = CORBA.StringHolder;
 using PortableServer;
 using no.fast.middleware;
 

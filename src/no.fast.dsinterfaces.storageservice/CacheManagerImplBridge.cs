@@ -73,7 +73,7 @@ namespace no.fast.dsinterfaces.storageservice
                 if (tmp is no.fast.dsinterfaces.storageservice.DbAccessFactoryStubBridge)
                 {
                     no.fast.dsinterfaces.storageservice.DbAccessFactoryStubBridge sbr = (no.fast.dsinterfaces.storageservice.DbAccessFactoryStubBridge)tmp;
-                    // it is a storageservice.DbAccessFactory stubbridge. Get coba object it is carrying.
+                    // it is a storageservice.DbAccessFactory stubbridge. Get CORBA object it is carrying.
                     return sbr.GetCorbaStub();
                 }
                 else

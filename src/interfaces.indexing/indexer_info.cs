@@ -17,7 +17,7 @@ public interface indexer_info_callbackOperations
 
 	void ReportCollectionContents(string collection, byte[] batch, int batch_num);
 
-	void ReportFinished(int num_bathces, int num_docs);
+	void ReportFinished(int num_batches, int num_docs);
 
 }
 
@@ -169,7 +169,7 @@ public class indexer_info_callbackMarshalingStub : ObjectMarshalingStub, indexer
 			}
 		}
 	}
-	public void ReportFinished(int num_bathces, int num_docs)
+	public void ReportFinished(int num_batches, int num_docs)
 	{
 		while (true)
 		{
@@ -180,7 +180,7 @@ public class indexer_info_callbackMarshalingStub : ObjectMarshalingStub, indexer
 				try
 				{
 					output_ = Request_("report_finished", true);
-					output_.WriteLong(num_bathces);
+					output_.WriteLong(num_batches);
 					output_.WriteLong(num_docs);
 					input_ = Invoke_(output_);
 					
@@ -214,7 +214,7 @@ public class indexer_info_callbackMarshalingStub : ObjectMarshalingStub, indexer
 				indexer_info_callbackOperations self_ = (indexer_info_callbackOperations) so_.Servant;
 				try
 				{
-					self_.ReportFinished(num_bathces, num_docs);
+					self_.ReportFinished(num_batches, num_docs);
 					so_.NormalCompletion();
 					
 					return;

@@ -61,7 +61,7 @@ namespace interfaces.indexing
       /// <item><description>Return type: void</description></item>
       /// </list>
       /// </summary>
-      public abstract void ReportFinished( int num_bathces, int num_docs ) ;
+      public abstract void ReportFinished( int num_batches, int num_docs ) ;
 	         
       public override System.String[] GetAllInterfaces_(PortableServer.POA poa, byte[] objectId)
       {
@@ -132,11 +132,11 @@ namespace interfaces.indexing
 	                  try
 	                  {
 	                     
-	                     int num_bathces = input.ReadLong();
+	                     int num_batches = input.ReadLong();
 	                        					     
 	                     int num_docs = input.ReadLong();
 	                        					     
-	                     _self.ReportFinished(num_bathces, num_docs);
+	                     _self.ReportFinished(num_batches, num_docs);
 	                        					                     
 	                     return _handler.CreateReply();
 	                  }

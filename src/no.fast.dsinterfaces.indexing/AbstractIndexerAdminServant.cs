@@ -1,6 +1,4 @@
 namespace no.fast.dsinterfaces.indexing {
-using RtsApi = interfaces;
-using IndexingApi = interfaces.indexing;
 
 public abstract class AbstractIndexerAdminServant : no.fast.dsinterfaces.indexing.IIndexerAdmin {
 	public abstract void SetSmallestIndexDelay(int Seconds) ;

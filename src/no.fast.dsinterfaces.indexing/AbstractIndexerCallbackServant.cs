@@ -1,6 +1,4 @@
 namespace no.fast.dsinterfaces.indexing {
-using RtsApi = interfaces;
-using IndexingApi = interfaces.indexing;
 
 public abstract class AbstractIndexerCallbackServant : no.fast.dsinterfaces.indexing.IIndexerCallback {
 	public abstract void ReturnDocument(no.fast.messages.documentmessages.IRtsDocument Doc) ;

@@ -1,6 +1,4 @@
 namespace no.fast.dsinterfaces.indexing {
-using RtsApi = interfaces;
-using IndexingApi = interfaces.indexing;
 
 public abstract class AbstractIndexerInfoCallbackServant : no.fast.dsinterfaces.indexing.IIndexerInfoCallback {
 	public abstract void ReportContents(no.fast.messages.documentmessages.IInternalDocumentIdBatch Batch, int BatchNum) ;

@@ -1,6 +1,4 @@
 namespace no.fast.dsinterfaces.indexing {
-using RtsApi = interfaces;
-using IndexingApi = interfaces.indexing;
 
 public abstract class AbstractIndexerInfoServant : no.fast.dsinterfaces.indexing.IIndexerInfo {
 	public abstract int GetApiqueueSize() ;

@@ -1,6 +1,4 @@
 namespace no.fast.dsinterfaces.indexing {
-using RtsApi = interfaces;
-using IndexingApi = interfaces.indexing;
 
 public abstract class AbstractSessionFactoryServant : no.fast.dsinterfaces.indexing.ISessionFactory {
   public abstract no.fast.dsinterfaces.indexing.ISession CreateSession(int ClientId);

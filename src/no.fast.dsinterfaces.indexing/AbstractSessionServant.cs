@@ -1,6 +1,4 @@
 namespace no.fast.dsinterfaces.indexing {
-using RtsApi = interfaces;
-using IndexingApi = interfaces.indexing;
 
 public abstract class AbstractSessionServant : no.fast.dsinterfaces.indexing.ISession {
 	public abstract int GetClientId() ;

@@ -2,8 +2,6 @@ namespace no.fast.dsinterfaces.indexing {
 using System;
 using no.fast.middleware;
 
-using RtsApi = interfaces;
-using IndexingApi = interfaces.indexing;
 
 public class IndexerAdminFactory {
     static String versionNumber = "1.1";

@@ -1,6 +1,5 @@
 namespace no.fast.dsinterfaces.indexing {
 using System;
-using SystemExceptionHandle = no.fast.middleware.SystemException;
 
 internal class IndexerAdminImplBridge : interfaces.indexing.indexer_adminPOA {
   public IndexerAdminImplBridge(IIndexerAdmin impl) {

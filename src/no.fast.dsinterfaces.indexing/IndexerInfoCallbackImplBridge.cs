@@ -54,13 +54,13 @@ namespace no.fast.dsinterfaces.indexing
   
       }
 	      
-      public override void  ReportFinished(int num_bathces, int num_docs)
+      public override void  ReportFinished(int num_batches, int num_docs)
       {
          try 
          {
             try 
             {
-               impl.ReportFinished(num_bathces, num_docs);
+               impl.ReportFinished(num_batches, num_docs);
             } 
             catch ( no.fast.dsinterfaces.indexing.InternalError ex )
             {

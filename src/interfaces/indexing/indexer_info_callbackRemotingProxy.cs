@@ -5,6 +5,6 @@ namespace interfaces.indexing {
 		public indexer_info_callbackRemotingProxy()     => throw Janeva.Remoting.IiopChannel.NewNotImplementedException();
 		public void ReportContents(Byte[] batch, Int32 batch_num) => throw Janeva.Remoting.IiopChannel.NewNotImplementedException();
 		public void ReportCollectionContents(System.String collection, Byte[] batch, Int32 batch_num) => throw Janeva.Remoting.IiopChannel.NewNotImplementedException();
-		public void ReportFinished(Int32 num_bathces, Int32 num_docs) => throw Janeva.Remoting.IiopChannel.NewNotImplementedException();
+		public void ReportFinished(Int32 num_batches, Int32 num_docs) => throw Janeva.Remoting.IiopChannel.NewNotImplementedException();
 	}
 }

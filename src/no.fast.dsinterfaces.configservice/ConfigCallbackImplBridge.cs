@@ -2,7 +2,6 @@ using CORBA;
 using PortableServer;
 using System;
 using no.fast.messages.configservice;
-using IMiddleware = no.fast.middleware.Middleware;
 
 namespace no.fast.dsinterfaces.configservice {
     ///<summary>Called from the IDL generated code to

@@ -23,8 +23,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				byte[] __return = Packer.Instance.Pack(impl.GetContentDistributor());
-				return __return;
+				return Packer.Instance.Pack(impl.GetContentDistributor());
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{
@@ -45,7 +44,7 @@ namespace no.fast.dsinterfaces.configservice
 			{
 				byte[] __return;
 				try {
-					__return = Packer.Instance.Pack(impl.GetClusterSearchDispatcher((System.String)cluster_name));
+					__return = Packer.Instance.Pack(impl.GetClusterSearchDispatcher(cluster_name));
 				} catch(ConfigException e) {
 					throw new config_exception(e.GetMessage());
 				}
@@ -67,8 +66,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				byte[] __return = Packer.Instance.Pack(impl.GetCollectionList());
-				return __return;
+				return Packer.Instance.Pack(impl.GetCollectionList());
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{
@@ -86,8 +84,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				byte[] __return = Packer.Instance.Pack(impl.GetClusters());
-				return __return;
+				return Packer.Instance.Pack(impl.GetClusters());
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{
@@ -108,7 +105,7 @@ namespace no.fast.dsinterfaces.configservice
 			{
 				byte[] __return;
 				try {
-					__return = Packer.Instance.Pack(impl.GetClusterCollections((System.String)cluster_name));
+					__return = Packer.Instance.Pack(impl.GetClusterCollections(cluster_name));
 				} catch(ConfigException e) {
 					throw new config_exception(e.GetMessage());
 				}
@@ -131,8 +128,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				System.String __return = impl.GetCollectionCluster((System.String)collection_name);
-				return __return;
+				return impl.GetCollectionCluster(collection_name);
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{
@@ -151,8 +147,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				System.Int32 __return = impl.GetNumberOfColumns((System.String)cluster_name);
-				return __return;
+				return impl.GetNumberOfColumns(cluster_name);
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{
@@ -171,8 +166,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				byte[] __return = Packer.Instance.Pack(impl.GetActiveModuleList((System.String)module_type_name));
-				return __return;
+				return Packer.Instance.Pack(impl.GetActiveModuleList(module_type_name));
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{
@@ -191,7 +185,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				impl.CollectionDeleted((System.String)collection_name);
+				impl.CollectionDeleted(collection_name);
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{
@@ -212,7 +206,7 @@ namespace no.fast.dsinterfaces.configservice
 			{
 				System.Int32 __return;
 				try {
-					__return = impl.GetNumClusterColumnRows((System.String)cluster_name, (System.Int32)column_num);
+					__return = impl.GetNumClusterColumnRows(cluster_name, column_num);
 				} catch(ConfigException e) {
 					throw new config_exception(e.GetMessage());
 				}
@@ -234,8 +228,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				byte[] __return = Packer.Instance.Pack(impl.GetLogServer());
-				return __return;
+				return Packer.Instance.Pack(impl.GetLogServer());
 			} 
 			catch (no.fast.middleware.SystemException se)
 			{

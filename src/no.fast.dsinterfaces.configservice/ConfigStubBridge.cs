@@ -57,7 +57,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				byte[] __return = stub.GetClusterSearchDispatcher((System.String)ClusterName);
+				byte[] __return = stub.GetClusterSearchDispatcher(ClusterName);
 				return Packer.Instance.UnpackHost(__return);
 			} 
 			catch (config_exception ex) 
@@ -101,7 +101,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				byte[] __return = stub.GetClusterCollections((System.String)ClusterName);
+				byte[] __return = stub.GetClusterCollections(ClusterName);
 				return Packer.Instance.UnpackStringSequence(__return);
 			} 
 			catch (config_exception ex) 
@@ -119,8 +119,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				System.String __return = stub.GetCollectionCluster((System.String)CollectionName);
-				return __return;
+				return stub.GetCollectionCluster(CollectionName);
 			} 
 			catch (CORBA.SystemException ex)
 			{
@@ -133,8 +132,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				System.Int32 __return = stub.GetNumberOfColumns((System.String)ClusterName);
-				return __return;
+				return stub.GetNumberOfColumns(ClusterName);
 			} 
 			catch (CORBA.SystemException ex)
 			{
@@ -147,7 +145,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				byte[] __return = stub.GetActiveModuleList((System.String)ModuleTypeName);
+				byte[] __return = stub.GetActiveModuleList(ModuleTypeName);
 				return Packer.Instance.UnpackHostSequence(__return);
 			} 
 			catch (CORBA.SystemException ex)
@@ -161,7 +159,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				stub.CollectionDeleted((System.String)CollectionName);
+				stub.CollectionDeleted(CollectionName);
 			} 
 			catch (CORBA.SystemException ex)
 			{
@@ -174,8 +172,7 @@ namespace no.fast.dsinterfaces.configservice
 		{
 			try 
 			{
-				System.Int32 __return = stub.GetNumClusterColumnRows((System.String)ClusterName, (System.Int32)ColumnNum);
-				return __return;
+				return stub.GetNumClusterColumnRows(ClusterName, ColumnNum);
 			} 
 			catch (config_exception ex) 
 			{ 

@@ -2,12 +2,6 @@ using torrero.configserviceNS;
 using interfaces.configservice;
 
 namespace torrero {
-	using getcounter_exception = interfaces.configservice.config_exception;
-	using getinttypeinstance_exception = interfaces.configservice.config_exception;
-	using getstringtypeinstance_exception = interfaces.configservice.config_exception;
-	using resetcounter_exception = interfaces.configservice.config_exception;
-	using getinitialconfiguration_exception = interfaces.configservice.config_exception;
-	using stop_exception = interfaces.configservice.config_exception;
     /// <summary>
     ///_____________________________________________
     //   C# INTERFACE 

@@ -2,7 +2,6 @@ using CORBA;
 using PortableServer;
 using System;
 using no.fast.messages.anchortextmessages;
-using IMiddleware = no.fast.middleware.Middleware;
 
 namespace no.fast.dsinterfaces.anchortext {
     ///<summary>Called from the IDL generated code to
@@ -32,9 +31,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.GetAnchorsToDocument</c>.</summary>
         public override byte[] GetAnchorsToDocument(string collection,byte[] to_uris) {
             try {
-	byte[] __result;
-	__result = Packer.Instance.Pack(impl.GetAnchorsToDocument(collection,Packer.Instance.UnpackUriSet(to_uris)));
-	return __result;
+	return Packer.Instance.Pack(impl.GetAnchorsToDocument(collection,Packer.Instance.UnpackUriSet(to_uris)));
             }
             catch(ServerUnavailableError exc) {
                throw new interfaces.anchortext.server_unavailable_error(exc.GetWhat());
@@ -62,9 +59,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.GetLinksToDocument</c>.</summary>
         public override byte[] GetLinksToDocument(string collection,byte[] to_uris) {
             try {
-	byte[] __result;
-	__result = Packer.Instance.Pack(impl.GetLinksToDocument(collection,Packer.Instance.UnpackUriSet(to_uris)));
-	return __result;
+	return Packer.Instance.Pack(impl.GetLinksToDocument(collection,Packer.Instance.UnpackUriSet(to_uris)));
             }
             catch(ServerUnavailableError exc) {
                throw new interfaces.anchortext.server_unavailable_error(exc.GetWhat());
@@ -78,9 +73,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.GetLinksToDocumentLimit</c>.</summary>
         public override byte[] GetLinksToDocumentLimit(string collection,byte[] to_uris,int limit) {
             try {
-	byte[] __result;
-	__result = Packer.Instance.Pack(impl.GetLinksToDocumentLimit(collection,Packer.Instance.UnpackUriSet(to_uris),limit));
-	return __result;
+	return Packer.Instance.Pack(impl.GetLinksToDocumentLimit(collection,Packer.Instance.UnpackUriSet(to_uris),limit));
             }
             catch(ServerUnavailableError exc) {
                throw new interfaces.anchortext.server_unavailable_error(exc.GetWhat());
@@ -124,9 +117,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.GetUriEquivalence</c>.</summary>
         public override byte[] GetUriEquivalence(string collection,string main_uri) {
             try {
-	byte[] __result;
-	__result = Packer.Instance.Pack(impl.GetUriEquivalence(collection,main_uri));
-	return __result;
+	return Packer.Instance.Pack(impl.GetUriEquivalence(collection,main_uri));
             }
             catch(ServerUnavailableError exc) {
                throw new interfaces.anchortext.server_unavailable_error(exc.GetWhat());

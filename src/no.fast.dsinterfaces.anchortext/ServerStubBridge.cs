@@ -46,7 +46,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.SetLinksFromDocument</c>.</summary>
         public void SetLinksFromDocument(string Collection,string FromUri,IOutLinkSet OutLinks) {
             try {
-            ((interfaces.anchortext.serverOperations)stub).SetLinksFromDocument(Collection,FromUri,Packer.Instance.Pack(OutLinks));
+            stub.SetLinksFromDocument(Collection,FromUri,Packer.Instance.Pack(OutLinks));
             }
             catch(interfaces.anchortext.server_unavailable_error except) {
                throw new ServerUnavailableError(except.What);
@@ -58,7 +58,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.GetAnchorsToDocument</c>.</summary>
         public IAnchorSet GetAnchorsToDocument(string Collection,IUriSet ToUris) {
             try {
-            byte[] __result = ((interfaces.anchortext.serverOperations)stub).GetAnchorsToDocument(Collection,Packer.Instance.Pack(ToUris));
+            byte[] __result = stub.GetAnchorsToDocument(Collection,Packer.Instance.Pack(ToUris));
             return Packer.Instance.UnpackAnchorSet(__result);
             }
             catch(interfaces.anchortext.server_unavailable_error except) {
@@ -71,7 +71,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.DeleteDocument</c>.</summary>
         public void DeleteDocument(string Collection,IUriSet Uris) {
             try {
-            ((interfaces.anchortext.serverOperations)stub).DeleteDocument(Collection,Packer.Instance.Pack(Uris));
+            stub.DeleteDocument(Collection,Packer.Instance.Pack(Uris));
             }
             catch(interfaces.anchortext.server_unavailable_error except) {
                throw new ServerUnavailableError(except.What);
@@ -83,7 +83,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.GetLinksToDocument</c>.</summary>
         public IInLinkSet GetLinksToDocument(string Collection,IUriSet ToUris) {
             try {
-            byte[] __result = ((interfaces.anchortext.serverOperations)stub).GetLinksToDocument(Collection,Packer.Instance.Pack(ToUris));
+            byte[] __result = stub.GetLinksToDocument(Collection,Packer.Instance.Pack(ToUris));
             return Packer.Instance.UnpackInLinkSet(__result);
             }
             catch(interfaces.anchortext.server_unavailable_error except) {
@@ -96,7 +96,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.GetLinksToDocumentLimit</c>.</summary>
         public IInLinkSet GetLinksToDocumentLimit(string Collection,IUriSet ToUris,int Limit) {
             try {
-            byte[] __result = ((interfaces.anchortext.serverOperations)stub).GetLinksToDocumentLimit(Collection,Packer.Instance.Pack(ToUris),Limit);
+            byte[] __result = stub.GetLinksToDocumentLimit(Collection,Packer.Instance.Pack(ToUris),Limit);
             return Packer.Instance.UnpackInLinkSet(__result);
             }
             catch(interfaces.anchortext.server_unavailable_error except) {
@@ -109,8 +109,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.GetLinksToDocumentCount</c>.</summary>
         public int GetLinksToDocumentCount(string Collection,IUriSet ToUris) {
             try {
-            int __result = ((interfaces.anchortext.serverOperations)stub).GetLinksToDocumentCount(Collection,Packer.Instance.Pack(ToUris));
-            return __result;
+            return stub.GetLinksToDocumentCount(Collection,Packer.Instance.Pack(ToUris));
             }
             catch(interfaces.anchortext.server_unavailable_error except) {
                throw new ServerUnavailableError(except.What);
@@ -122,7 +121,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.SetUriEquivalence</c>.</summary>
         public void SetUriEquivalence(string Collection,IUriEquivalence Equivalence) {
             try {
-            ((interfaces.anchortext.serverOperations)stub).SetUriEquivalence(Collection,Packer.Instance.Pack(Equivalence));
+            stub.SetUriEquivalence(Collection,Packer.Instance.Pack(Equivalence));
             }
             catch(interfaces.anchortext.server_unavailable_error except) {
                throw new ServerUnavailableError(except.What);
@@ -134,7 +133,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.GetUriEquivalence</c>.</summary>
         public IUriEquivalence GetUriEquivalence(string Collection,string MainUri) {
             try {
-            byte[] __result = ((interfaces.anchortext.serverOperations)stub).GetUriEquivalence(Collection,MainUri);
+            byte[] __result = stub.GetUriEquivalence(Collection,MainUri);
             return Packer.Instance.UnpackUriEquivalence(__result);
             }
             catch(interfaces.anchortext.server_unavailable_error except) {
@@ -147,7 +146,7 @@ namespace no.fast.dsinterfaces.anchortext {
         ///<summary>See <c>IServer.DeleteCollection</c>.</summary>
         public void DeleteCollection(string Collection) {
             try {
-            ((interfaces.anchortext.serverOperations)stub).DeleteCollection(Collection);
+            stub.DeleteCollection(Collection);
             }
             catch(interfaces.anchortext.server_unavailable_error except) {
                throw new ServerUnavailableError(except.What);

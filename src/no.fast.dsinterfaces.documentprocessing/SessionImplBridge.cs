@@ -68,8 +68,7 @@ internal class SessionImplBridge : interfaces.documentprocessing.sessionPOA {
 
   public override string GetSessionId() {
     try {
-      string _result = impl.GetSessionId();
-      return _result;
+      return impl.GetSessionId();
     } catch (no.fast.middleware.SystemException ex) {
       throw ex;
     } 

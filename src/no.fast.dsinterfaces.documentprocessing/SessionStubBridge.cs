@@ -85,8 +85,7 @@ public class SessionStubBridge : no.fast.dsinterfaces.documentprocessing.ISessio
 
   public string GetSessionId() {
     try {
-      string _result = stub.GetSessionId();
-      return _result;
+      return stub.GetSessionId();
     } catch(CORBA.SystemException anEx) {
       throw new  no.fast.middleware.SystemException("", anEx);
     }

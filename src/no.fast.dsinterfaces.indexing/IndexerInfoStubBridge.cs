@@ -25,8 +25,7 @@ namespace no.fast.dsinterfaces.indexing {
     
     public int GetApiqueueSize() {
       try {
-	int _ret_value = stub.GetApiqueueSize();
-	return _ret_value;
+	return stub.GetApiqueueSize();
       } catch(interfaces.indexing.internal_error e) {
 	throw new InternalError(e.What);
       } catch(CORBA.SystemException e) {
@@ -38,8 +37,7 @@ namespace no.fast.dsinterfaces.indexing {
     
     public int GetTotalNumDocs() {
       try {
-	int _ret_value = stub.GetTotalNumDocs();
-	return _ret_value;
+	return stub.GetTotalNumDocs();
       } catch(interfaces.indexing.internal_error e) {
 	throw new InternalError(e.What);
       } catch(CORBA.SystemException e) {
@@ -51,8 +49,7 @@ namespace no.fast.dsinterfaces.indexing {
     
     public int GetNumDocsInCollection(string Collection) {
       try {
-	int _ret_value = stub.GetNumDocsInCollection(Collection);
-	return _ret_value;
+	return stub.GetNumDocsInCollection(Collection);
       } catch(interfaces.indexing.internal_error e) {
 	throw new InternalError(e.What);
       } catch(CORBA.SystemException e) {
@@ -64,8 +61,7 @@ namespace no.fast.dsinterfaces.indexing {
     
     public string[] GetCollectionNames() {
       try {
-	string[] _ret_value = stub.GetCollectionNames();
-	return _ret_value;
+	return stub.GetCollectionNames();
       } catch(interfaces.indexing.internal_error e) {
 	throw new InternalError(e.What);
       } catch(CORBA.SystemException e) {

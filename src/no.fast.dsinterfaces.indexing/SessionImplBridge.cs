@@ -23,8 +23,7 @@ namespace no.fast.dsinterfaces.indexing {
 
     public override int GetClientId() {
       try {
-	int _result = impl.GetClientId();
-	return _result;
+	return impl.GetClientId();
 
       }
       // Due to superflous exception passing above,
@@ -38,8 +37,7 @@ namespace no.fast.dsinterfaces.indexing {
 
     public override long GetCurrentUid() {
       try {
-	long _result = impl.GetCurrentUid();
-	return _result;
+	return impl.GetCurrentUid();
 
       }
       // Due to superflous exception passing above,

@@ -36,8 +36,7 @@ namespace no.fast.dsinterfaces.indexing {
     
     public int GetClientId() {
       try {
-	int _ret_value = stub.GetClientId();
-	return _ret_value;
+	return stub.GetClientId();
 
       } catch(CORBA.SystemException e) {
 	throw new no.fast.middleware.SystemException("", e);
@@ -48,8 +47,7 @@ namespace no.fast.dsinterfaces.indexing {
     
     public long GetCurrentUid() {
       try {
-	long _ret_value = stub.GetCurrentUid();
-	return _ret_value;
+	return stub.GetCurrentUid();
 
       } catch(CORBA.SystemException e) {
 	throw new no.fast.middleware.SystemException("", e);

@@ -72,8 +72,7 @@ namespace no.fast.dsinterfaces.storageservice
         {
             try
             {
-                bool TmpRes = stub.HasTable(Table);
-                return TmpRes;
+                return stub.HasTable(Table);
             }
             catch (CORBA.SystemException e)
             {

@@ -63,8 +63,7 @@ namespace no.fast.dsinterfaces.storageservice
 		public override bool HasKey(string key)
 		{
 			try {
-				bool res = impl.HasKey(key);
-				return res;
+				return impl.HasKey(key);
 			} catch (no.fast.middleware.SystemException e) {
 				throw e;
 			}
@@ -183,8 +182,7 @@ namespace no.fast.dsinterfaces.storageservice
 		public bool HasKey (string Key)
 		{
 			try {
-				bool res = stub.HasKey(Key);
-				return res;
+				return stub.HasKey(Key);
 			}
 			catch (CORBA.SystemException e) {
 				throw new no.fast.middleware.SystemException("", e);

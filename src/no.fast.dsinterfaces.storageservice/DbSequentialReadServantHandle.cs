@@ -87,8 +87,7 @@ namespace no.fast.dsinterfaces.storageservice
 		public override int Length()
 		{
 			try {
-				int res = impl.Length();
-				return res;
+				return impl.Length();
 			} catch (no.fast.middleware.SystemException e) {
 				throw e;
 			}
@@ -229,8 +228,7 @@ namespace no.fast.dsinterfaces.storageservice
 		public int Length ()
 		{
 			try {
-				int res = stub.Length();
-				return res;
+				return stub.Length();
 			}
 			catch (CORBA.SystemException e) {
 				throw new no.fast.middleware.SystemException("", e);

@@ -46,7 +46,7 @@ namespace no.fast.dsinterfaces.configservice {
         ///<summary>See <c>IConfigCallback.CollectionChanged</c>.</summary>
         public void CollectionChanged(string Collectionname) {
             try {
-            ((interfaces.configservice.config_callbackOperations)stub).CollectionChanged(Collectionname);
+            stub.CollectionChanged(Collectionname);
             }
             catch(CORBA.SystemException e) {
                 throw new no.fast.middleware.SystemException("",e);
@@ -55,7 +55,7 @@ namespace no.fast.dsinterfaces.configservice {
         ///<summary>See <c>IConfigCallback.ClustersChanged</c>.</summary>
         public void ClustersChanged() {
             try {
-            ((interfaces.configservice.config_callbackOperations)stub).ClustersChanged();
+            stub.ClustersChanged();
             }
             catch(CORBA.SystemException e) {
                 throw new no.fast.middleware.SystemException("",e);

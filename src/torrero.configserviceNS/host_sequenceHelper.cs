@@ -4,10 +4,10 @@ using torrero;
 using interfaces.configservice;
 
 namespace torrero.configserviceNS {
-	public sealed class cheetahHelper
+	public sealed class host_sequenceHelper
 		: CORBA.Streamable {
-		public cheetahHelper() { }
-		public cheetahHelper(byte[] value) { Value = value; }
+		public host_sequenceHelper() { }
+		public host_sequenceHelper(byte[] value) { Value = value; }
 
 		public byte[] Value;
 		private static CORBA.TypeCode _type;
@@ -17,30 +17,20 @@ namespace torrero.configserviceNS {
 
 		public static byte[] Read(CORBA.InputStream input) {
 			byte[] result;
-			int limit15 = input.ReadLong();
-			if(limit15 != 0) {
-				byte[] _value = new byte[limit15];
-				input.ReadOctetArray(ref _value, 0, limit15);
-				result = _value;
-			} else {
-				result = torrero.configserviceNS.config_callback_optionsHelper.GetEmptyList();
-			}
+			result = cheetahHelper.Read(input);
 			return result;
 		}
 
-		public static void Write(CORBA.OutputStream output, byte[] value) {
-			output.WriteLong(value.Length);
-			output.WriteOctetArray(value, 0, value.Length);
-		}
+		public static void Write(CORBA.OutputStream output, byte[] value) { cheetahHelper.Write(output, value); }
 
 		public static void Insert(CORBA.Any any, byte[] value) {
 			any.SetTypeCode(GetTypeCode());
-			any.InsertStreamable(new torrero.configserviceNS.cheetahHelper(value));
+			any.InsertStreamable(new torrero.configserviceNS.host_sequenceHelper(value));
 		}
 
 		public static byte[] Extract(CORBA.Any any) {
 			byte[] result;
-			torrero.configserviceNS.cheetahHelper helper = new torrero.configserviceNS.cheetahHelper();
+			torrero.configserviceNS.host_sequenceHelper helper = new torrero.configserviceNS.host_sequenceHelper();
 			any.ExtractStreamable(helper);
 			result = helper.Value;
 			return result;
@@ -50,16 +40,15 @@ namespace torrero.configserviceNS {
 			if (_type == null) {
 				lock(typeof(CORBA.TypeCode)) {
 					if(_type == null) {
-						CORBA.TypeCode tmp;
-						tmp = CORBA.ORB.Init().CreateSequenceTc(0, CORBA.ORB.Init().GetPrimitiveTc(CORBA.TCKind.tk_octet));
-						_type = CORBA.ORB.Init().CreateAliasTc(GetRepId(), "cheetah", tmp);
+						CORBA.TypeCode tmp = cheetahHelper.GetTypeCode();
+						_type = CORBA.ORB.Init().CreateAliasTc(GetRepId(), "host_sequence", tmp);
 					}
 				}
 			}
 			return _type;
 		}
 
-		public static string GetRepId() { return "IDL:torrero/configservice/cheetah:1.0"; }
+		public static string GetRepId() { return "IDL:torrero/configservice/host_sequence:1.0"; }
 
 		private static byte[] EMPTY_LIST = new byte[0];
 		public static byte[] GetEmptyList() { return EMPTY_LIST; }

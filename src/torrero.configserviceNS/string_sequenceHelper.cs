@@ -4,10 +4,10 @@ using torrero;
 using interfaces.configservice;
 
 namespace torrero.configserviceNS {
-	public sealed class hostHelper
+	public sealed class string_sequenceHelper
 		: CORBA.Streamable {
-		public hostHelper() { }
-		public hostHelper(byte[] value) { Value = value; }
+		public string_sequenceHelper() { }
+		public string_sequenceHelper(byte[] value) { Value = value; }
 
 		public byte[] Value;
 		private static CORBA.TypeCode _type;
@@ -25,12 +25,12 @@ namespace torrero.configserviceNS {
 
 		public static void Insert(CORBA.Any any, byte[] value) {
 			any.SetTypeCode(GetTypeCode());
-			any.InsertStreamable(new torrero.configserviceNS.hostHelper(value));
+			any.InsertStreamable(new torrero.configserviceNS.string_sequenceHelper(value));
 		}
 
 		public static byte[] Extract(CORBA.Any any) {
 			byte[] result;
-			torrero.configserviceNS.hostHelper helper = new torrero.configserviceNS.hostHelper();
+			torrero.configserviceNS.string_sequenceHelper helper = new torrero.configserviceNS.string_sequenceHelper();
 			any.ExtractStreamable(helper);
 			result = helper.Value;
 			return result;
@@ -41,14 +41,14 @@ namespace torrero.configserviceNS {
 				lock(typeof(CORBA.TypeCode)) {
 					if(_type == null) {
 						CORBA.TypeCode tmp = cheetahHelper.GetTypeCode();
-						_type = CORBA.ORB.Init().CreateAliasTc(GetRepId(), "host", tmp);
+						_type = CORBA.ORB.Init().CreateAliasTc(GetRepId(), "string_sequence", tmp);
 					}
 				}
 			}
 			return _type;
 		}
 
-		public static string GetRepId() { return "IDL:torrero/configservice/host:1.0"; }
+		public static string GetRepId() { return "IDL:torrero/configservice/string_sequence:1.0"; }
 
 		private static byte[] EMPTY_LIST = new byte[0];
 		public static byte[] GetEmptyList() { return EMPTY_LIST; }

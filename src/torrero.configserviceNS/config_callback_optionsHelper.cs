@@ -4,10 +4,10 @@ using torrero;
 using interfaces.configservice;
 
 namespace torrero.configserviceNS {
-	public sealed class string_sequenceHelper
+	public sealed class config_callback_optionsHelper
 		: CORBA.Streamable {
-		public string_sequenceHelper() { }
-		public string_sequenceHelper(byte[] value) { Value = value; }
+		public config_callback_optionsHelper() { }
+		public config_callback_optionsHelper(byte[] value) { Value = value; }
 
 		public byte[] Value;
 		private static CORBA.TypeCode _type;
@@ -25,12 +25,12 @@ namespace torrero.configserviceNS {
 
 		public static void Insert(CORBA.Any any, byte[] value) {
 			any.SetTypeCode(GetTypeCode());
-			any.InsertStreamable(new torrero.configserviceNS.string_sequenceHelper(value));
+			any.InsertStreamable(new torrero.configserviceNS.config_callback_optionsHelper(value));
 		}
 
 		public static byte[] Extract(CORBA.Any any) {
 			byte[] result;
-			torrero.configserviceNS.string_sequenceHelper helper = new torrero.configserviceNS.string_sequenceHelper();
+			torrero.configserviceNS.config_callback_optionsHelper helper = new torrero.configserviceNS.config_callback_optionsHelper();
 			any.ExtractStreamable(helper);
 			result = helper.Value;
 			return result;
@@ -41,14 +41,14 @@ namespace torrero.configserviceNS {
 				lock(typeof(CORBA.TypeCode)) {
 					if(_type == null) {
 						CORBA.TypeCode tmp = cheetahHelper.GetTypeCode();
-						_type = CORBA.ORB.Init().CreateAliasTc(GetRepId(), "string_sequence", tmp);
+						_type = CORBA.ORB.Init().CreateAliasTc(GetRepId(), "config_callback_options", tmp);
 					}
 				}
 			}
 			return _type;
 		}
 
-		public static string GetRepId() { return "IDL:torrero/configservice/string_sequence:1.0"; }
+		public static string GetRepId() { return "IDL:torrero/configservice/config_callback_options:1.0"; }
 
 		private static byte[] EMPTY_LIST = new byte[0];
 		public static byte[] GetEmptyList() { return EMPTY_LIST; }

@@ -52,13 +52,11 @@ namespace interfaces.anchortext
       if (rhs == null) {
         return false;
       }
-      var __http_interfaces_anchortext_server_unavailable_error = rhs as server_unavailable_error;
-      if (__http_interfaces_anchortext_server_unavailable_error == null) {
+      var other = rhs as server_unavailable_error;
+      if (other == null) {
         return false;
       }
-      bool tempBool = true;
-      tempBool = What == __http_interfaces_anchortext_server_unavailable_error.What || (What != null && __http_interfaces_anchortext_server_unavailable_error.What != null && What.Equals(__http_interfaces_anchortext_server_unavailable_error.What));
-      return tempBool;
+      return What == other.What || (What != null && other.What != null && What.Equals(other.What));
     }
     #endregion
 
@@ -103,13 +101,12 @@ namespace interfaces.anchortext
       }
       if (is_a || ((CORBA.ObjectOperations)obj).IsA_(GetRepId())) {
         if (isTransparentProxy) {
-          return (server)(object)obj;
+          return (server)obj;
         }
-        var tmpObject = (CORBA.ObjectImpl)(object)obj;
-        var tempResult = new interfaces.anchortext.serverMarshalingStub();
-        var tempdelegate = tmpObject.GetDelegate_();
-        tempResult.SetDelegate_(tempdelegate);
-        return tempResult;
+        var impl = (CORBA.ObjectImpl)obj;
+        var stub = new interfaces.anchortext.serverMarshalingStub();
+        stub.SetDelegate_(impl.GetDelegate_());
+        return stub;
       }
       throw new CORBA.BAD_PARAM();
     }
@@ -135,10 +132,7 @@ namespace interfaces.anchortext
       any.InsertObject(value, GetTypeCode());
     }
     public static server Extract(CORBA.Any any) {
-      var result = default(server);
-      CORBA.Object value = any.ExtractObject();
-      result = Narrow(value);
-      return result;
+      return Narrow(any.ExtractObject());
     }
     #endregion
 

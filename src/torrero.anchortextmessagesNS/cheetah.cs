@@ -30,11 +30,11 @@ namespace torrero.anchortextmessagesNS
     
     public static byte[] Read(CORBA.InputStream input) {
       var __result = default(byte[]);
-      int tempSeqLength20 = input.ReadLong();
-      if (tempSeqLength20 != 0) {
-        byte[] tempArrayResult254 = new byte[tempSeqLength20];
-        input.ReadOctetArray(ref tempArrayResult254, 0, tempSeqLength20);
-        __result = tempArrayResult254;
+      int length = input.ReadLong();
+      if (length != 0) {
+        byte[] octets = new byte[length];
+        input.ReadOctetArray(ref octets, 0, length);
+        __result = octets;
       } else {
         __result = torrero.anchortextmessagesNS.uri_setHelper.GetEmptyList();
       }
@@ -51,11 +51,9 @@ namespace torrero.anchortextmessagesNS
     }
     
     public static byte[] Extract(CORBA.Any any) {
-      var result = default(byte[]);
       var extractResult = new torrero.anchortextmessagesNS.cheetahHelper();
       any.ExtractStreamable(extractResult);
-      result = extractResult.Value;
-      return result;
+      return extractResult.Value;
     }
     #endregion
     
@@ -114,9 +112,7 @@ namespace torrero.anchortextmessagesNS
     }
     
     public static byte[] Read(CORBA.InputStream input) {
-      var __result = default(byte[]);
-      __result = torrero.anchortextmessagesNS.cheetahHelper.Read(input);
-      return __result;
+      return torrero.anchortextmessagesNS.cheetahHelper.Read(input);
     }
     public static void Write(CORBA.OutputStream output, byte[] value) {
       torrero.anchortextmessagesNS.cheetahHelper.Write(output, value);
@@ -128,11 +124,9 @@ namespace torrero.anchortextmessagesNS
     }
     
     public static byte[] Extract(CORBA.Any any) {
-      var result = default(byte[]);
       var extractResult = new torrero.anchortextmessagesNS.out_link_setHelper();
       any.ExtractStreamable(extractResult);
-      result = extractResult.Value;
-      return result;
+      return extractResult.Value;
     }
     #endregion
     
@@ -193,9 +187,7 @@ namespace torrero.anchortextmessagesNS
     }
     
     public static byte[] Read(CORBA.InputStream input) {
-      var __result = default(byte[]);
-      __result = torrero.anchortextmessagesNS.cheetahHelper.Read(input);
-      return __result;
+      return torrero.anchortextmessagesNS.cheetahHelper.Read(input);
     }
     public static void Write(CORBA.OutputStream output, byte[] value) {
       torrero.anchortextmessagesNS.cheetahHelper.Write(output, value);
@@ -207,11 +199,9 @@ namespace torrero.anchortextmessagesNS
     }
     
     public static byte[] Extract(CORBA.Any any) {
-      var result = default(byte[]);
       var extractResult = new torrero.anchortextmessagesNS.in_link_setHelper();
       any.ExtractStreamable(extractResult);
-      result = extractResult.Value;
-      return result;
+      return extractResult.Value;
     }
     #endregion
     

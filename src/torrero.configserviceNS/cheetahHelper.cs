@@ -17,10 +17,10 @@ namespace torrero.configserviceNS {
 
 		public static byte[] Read(CORBA.InputStream input) {
 			byte[] result;
-			int limit15 = input.ReadLong();
-			if(limit15 != 0) {
-				byte[] _value = new byte[limit15];
-				input.ReadOctetArray(ref _value, 0, limit15);
+			int length = input.ReadLong();
+			if(length != 0) {
+				byte[] _value = new byte[length];
+				input.ReadOctetArray(ref _value, 0, length);
 				result = _value;
 			} else {
 				result = torrero.configserviceNS.config_callback_optionsHelper.GetEmptyList();

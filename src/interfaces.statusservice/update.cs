@@ -278,7 +278,7 @@ namespace interfaces
 
       public abstract void RemoveCollection(string collection);
 
-      public abstract void CollectionRemovedFromRts(string collecton, int rts_column);
+      public abstract void CollectionRemovedFromRts(string collection, int rts_column);
 
     }
 
@@ -896,7 +896,7 @@ namespace interfaces
         }
       }
 
-      public void CollectionRemovedFromRts(string collecton, int rts_column)
+      public void CollectionRemovedFromRts(string collection, int rts_column)
       {
         while (true)
         {
@@ -907,7 +907,7 @@ namespace interfaces
             try
             {
               _output = base.Request_("collection_removed_from_rts", true);
-              _output.WriteString(collecton);
+              _output.WriteString(collection);
               _output.WriteLong(rts_column);
               _input = base.Invoke_(_output);
               return;
@@ -944,7 +944,7 @@ namespace interfaces
             interfaces.statusservice.updateOperations _self = (interfaces.statusservice.updateOperations) _so.Servant;
             try
             {
-              _self.CollectionRemovedFromRts( collecton,  rts_column);
+              _self.CollectionRemovedFromRts( collection,  rts_column);
               _so.NormalCompletion();
             }
             catch (interfaces.statusservice.in_recovery_mode _ex)

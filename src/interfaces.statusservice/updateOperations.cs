@@ -67,6 +67,6 @@ namespace interfaces.statusservice
     /**
      * Remove a collection from one of the rts columns
      */
-    void CollectionRemovedFromRts(string collecton, int rts_column);
+    void CollectionRemovedFromRts(string collection, int rts_column);
   }
 }

@@ -30,7 +30,7 @@ namespace interfaces.statusservice {
                 public void RemoveCollection(string collection) {
                         throw Janeva.Remoting.IiopChannel.NewNotImplementedException();
                 }
-                public void CollectionRemovedFromRts(string collecton, System.Int32 rts_column) {
+                public void CollectionRemovedFromRts(string collection, System.Int32 rts_column) {
                         throw Janeva.Remoting.IiopChannel.NewNotImplementedException();
                 }
 	}

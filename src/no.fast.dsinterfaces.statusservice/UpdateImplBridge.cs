@@ -210,13 +210,13 @@ namespace no.fast.dsinterfaces.statusservice
             }
         }
 
-        public override void CollectionRemovedFromRts(string collecton, int rts_column)
+        public override void CollectionRemovedFromRts(string collection, int rts_column)
         {
             try
             {
                 try
                 {
-                    impl.CollectionRemovedFromRts(collecton, rts_column);
+                    impl.CollectionRemovedFromRts(collection, rts_column);
                 }
                 catch (InRecoveryMode error)
                 {

@@ -150,12 +150,6 @@ namespace CORBA
 		TypeCode GetTypeCode_();
 	}
 
-	/// <summary>Holds an IDL string out-parameter.</summary>
-	public class StringHolder
-	{
-		public string Value;
-	}
-
 	public enum TCKind
 	{
 		tk_octet,

@@ -42,11 +42,9 @@ namespace interfaces.documentprocessing {
             any.InsertStreamable(new batch_format_errorHelper(value));
         }
         public static batch_format_error Extract (CORBA.Any any) {
-            batch_format_error result;
             batch_format_errorHelper tmpStreamable = new batch_format_errorHelper();
             any.ExtractStreamable(tmpStreamable);
-            result = tmpStreamable.Value;
-            return result;
+            return tmpStreamable.Value;
         }
         #region TypeCode
         private static CORBA.TypeCode _type = null;

@@ -42,11 +42,9 @@ namespace interfaces.documentprocessing {
             any.InsertStreamable(new configuration_errorHelper(value));
         }
         public static configuration_error Extract (CORBA.Any any) {
-            configuration_error result;
             configuration_errorHelper tmpStreamable = new configuration_errorHelper();
             any.ExtractStreamable(tmpStreamable);
-            result = tmpStreamable.Value;
-            return result;
+            return tmpStreamable.Value;
         }
         #region TypeCode
         private static CORBA.TypeCode _type = null;

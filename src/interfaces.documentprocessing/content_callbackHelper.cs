@@ -62,10 +62,8 @@ namespace interfaces.documentprocessing {
         #endregion
         #region Extract
         public static content_callback Extract (CORBA.Any any) {
-            content_callback result;
             CORBA.Object _tmpObj = any.ExtractObject();
-            result = content_callbackHelper.Narrow(_tmpObj);
-            return result;
+            return content_callbackHelper.Narrow(_tmpObj);
         }
         #endregion
         #endregion

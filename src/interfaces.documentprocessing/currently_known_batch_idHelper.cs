@@ -42,11 +42,9 @@ namespace interfaces.documentprocessing {
             any.InsertStreamable(new currently_known_batch_idHelper(value));
         }
         public static currently_known_batch_id Extract (CORBA.Any any) {
-            currently_known_batch_id result;
             currently_known_batch_idHelper tmpStreamable = new currently_known_batch_idHelper();
             any.ExtractStreamable(tmpStreamable);
-            result = tmpStreamable.Value;
-            return result;
+            return tmpStreamable.Value;
         }
         #region TypeCode
         private static CORBA.TypeCode _type = null;

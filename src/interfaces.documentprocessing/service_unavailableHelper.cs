@@ -42,11 +42,9 @@ namespace interfaces.documentprocessing {
             any.InsertStreamable(new service_unavailableHelper(value));
         }
         public static service_unavailable Extract (CORBA.Any any) {
-            service_unavailable result;
             service_unavailableHelper tmpStreamable = new service_unavailableHelper();
             any.ExtractStreamable(tmpStreamable);
-            result = tmpStreamable.Value;
-            return result;
+            return tmpStreamable.Value;
         }
         #region TypeCode
         private static CORBA.TypeCode _type = null;

@@ -42,11 +42,9 @@ namespace interfaces.documentprocessing {
             any.InsertStreamable(new system_resource_errorHelper(value));
         }
         public static system_resource_error Extract (CORBA.Any any) {
-            system_resource_error result;
             system_resource_errorHelper tmpStreamable = new system_resource_errorHelper();
             any.ExtractStreamable(tmpStreamable);
-            result = tmpStreamable.Value;
-            return result;
+            return tmpStreamable.Value;
         }
         #region TypeCode
         private static CORBA.TypeCode _type = null;

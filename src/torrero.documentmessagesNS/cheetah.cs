@@ -19,8 +19,7 @@ public sealed class cheetahHelper : CORBA.Streamable {
 	if( len < 0 )
 	  throw new CORBA.MARSHAL();
 	if( len != 0 ) {
-	  byte[] i_result = ReadOctets( input, len);
-	  result = i_result;
+	  result = ReadOctets( input, len);
 	}
 	else
 	  result = torrero.documentmessagesNS.collection_infoHelper.GetEmptyList();
@@ -57,11 +56,9 @@ public sealed class cheetahHelper : CORBA.Streamable {
   }
   public static byte[] Extract( CORBA.Any any)
   {
-	byte[] result;
 	torrero.documentmessagesNS.cheetahHelper holder = new torrero.documentmessagesNS.cheetahHelper();
 	any.ExtractStreamable( holder);
-	result = holder.Value;
-	return result;
+	return holder.Value;
   }
   public static CORBA.TypeCode GetTypeCode()
   {
@@ -115,11 +112,9 @@ public sealed class documentHelper : CORBA.Streamable {
   }
   public static byte[] Extract( CORBA.Any any)
   {
-	byte[] result;
 	torrero.documentmessagesNS.documentHelper holder = new torrero.documentmessagesNS.documentHelper();
 	any.ExtractStreamable( holder);
-	result = holder.Value;
-	return result;
+	return holder.Value;
   }
   public static CORBA.TypeCode GetTypeCode()
   {

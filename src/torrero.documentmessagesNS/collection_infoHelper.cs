@@ -39,11 +39,9 @@ namespace torrero.documentmessagesNS {
             any.InsertStreamable(new collection_infoHelper(value));
         }
         public static byte[] Extract (CORBA.Any any) {
-            byte[] result;
             collection_infoHelper tmpStreamable = new collection_infoHelper();
             any.ExtractStreamable(tmpStreamable);
-            result = tmpStreamable.Value;
-            return result;
+            return tmpStreamable.Value;
         }
         #region TypeCode
         private static CORBA.TypeCode _type = null;

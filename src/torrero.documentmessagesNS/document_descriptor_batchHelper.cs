@@ -39,11 +39,9 @@ namespace torrero.documentmessagesNS {
             any.InsertStreamable(new document_descriptor_batchHelper(value));
         }
         public static byte[] Extract (CORBA.Any any) {
-            byte[] result;
             document_descriptor_batchHelper tmpStreamable = new document_descriptor_batchHelper();
             any.ExtractStreamable(tmpStreamable);
-            result = tmpStreamable.Value;
-            return result;
+            return tmpStreamable.Value;
         }
         #region TypeCode
         private static CORBA.TypeCode _type = null;

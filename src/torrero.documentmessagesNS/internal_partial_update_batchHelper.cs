@@ -39,11 +39,9 @@ namespace torrero.documentmessagesNS {
             any.InsertStreamable(new internal_partial_update_batchHelper(value));
         }
         public static byte[] Extract (CORBA.Any any) {
-            byte[] result;
             internal_partial_update_batchHelper tmpStreamable = new internal_partial_update_batchHelper();
             any.ExtractStreamable(tmpStreamable);
-            result = tmpStreamable.Value;
-            return result;
+            return tmpStreamable.Value;
         }
         #region TypeCode
         private static CORBA.TypeCode _type = null;

@@ -43,10 +43,8 @@ namespace interfaces.documentprocessing {
 		public static void Write(OutputStream output, processor_server value) { output.WriteObject(value); }
 		public static void Insert(Any any, processor_server value) { any.InsertObject(value, GetTypeCode()); }
 		public static processor_server Extract(Any any) {
-			processor_server value;
 			Object tmpObject = any.ExtractObject();
-			value = Narrow(tmpObject);
-			return value;
+			return Narrow(tmpObject);
 		}
 		private static TypeCode _type;
 		public static TypeCode GetTypeCode() {

@@ -43,10 +43,8 @@ namespace interfaces.documentprocessing {
 		public static void Write(OutputStream output, session value) { output.WriteObject(value); }
 		public static void Insert(Any any, session value) { any.InsertObject(value, GetTypeCode()); }
 		public static session Extract(Any any) {
-			session value;
 			Object tmpObject = any.ExtractObject();
-			value = Narrow(tmpObject);
-			return value;
+			return Narrow(tmpObject);
 		}
 		private static TypeCode _type;
 		public static TypeCode GetTypeCode() {

@@ -88,10 +88,8 @@ namespace interfaces.storageservice {
 		/// Extract interfaces.storageservice.cache_manager from an Any.
 		/// </summary>
 		public static cache_manager Extract(CORBA.Any any) {
-			cache_manager result;
 			CORBA.Object obj = any.ExtractObject();
-			result = Narrow(obj);
-			return result;
+			return Narrow(obj);
 		}
 
 		/// <summary>

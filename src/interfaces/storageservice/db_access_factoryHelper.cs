@@ -88,10 +88,8 @@ namespace interfaces.storageservice {
 		/// Extract interfaces.storageservice.db_access_factory from an Any.
 		/// </summary>
 		public static db_access_factory Extract(CORBA.Any any) {
-			db_access_factory result;
 			CORBA.Object obj = any.ExtractObject();
-			result = Narrow(obj);
-			return result;
+			return Narrow(obj);
 		}
 
 		/// <summary>

@@ -50,11 +50,9 @@ namespace interfaces.storageservice
     
     public static stop_iteration Extract (Any any)
     {
-      stop_iteration result_;
       stop_iterationHelper helper_ = new stop_iterationHelper ();
       any.ExtractStreamable (helper_);
-      result_ = helper_.Value;
-      return result_;
+      return helper_.Value;
     }
 
     public static CORBA.TypeCode GetTypeCode ()

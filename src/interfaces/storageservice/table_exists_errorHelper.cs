@@ -54,11 +54,9 @@ namespace interfaces.storageservice {
 		//! Extract interfaces::storageservice::table_exists_error from an Any.
 		//! @returns interfaces::storageservice::table_exists_error object stored in Any
 		public static table_exists_error Extract(CORBA.Any any) {
-			table_exists_error result;
 			table_exists_errorHelper aux = new table_exists_errorHelper();
 			any.ExtractStreamable(aux);
-			result = aux.Value;
-			return result;
+			return aux.Value;
 		}
 
 		//! Return the interfaces::storageservice::table_exists_error TypeCode.

@@ -52,11 +52,9 @@ namespace interfaces.storageservice
     
     public static unknown_table_error Extract (Any any)
     {
-      unknown_table_error result_;
       unknown_table_errorHelper helper_ = new unknown_table_errorHelper ();
       any.ExtractStreamable (helper_);
-      result_ = helper_.Value;
-      return result_;
+      return helper_.Value;
     }
 
     public static CORBA.TypeCode GetTypeCode ()

@@ -44,11 +44,9 @@ namespace interfaces.indexing {
 		}
 
 		public static interfaces.indexing.batch_format_error Extract(CORBA.Any any) {
-			interfaces.indexing.batch_format_error result;
 			batch_format_errorHelper h = new batch_format_errorHelper();
 			any.ExtractStreamable(h);
-			result = h.Value;
-			return result;
+			return h.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

@@ -44,11 +44,9 @@ namespace interfaces.indexing {
 		}
 
 		public static interfaces.indexing.client_already_running_error Extract(CORBA.Any any) {
-			interfaces.indexing.client_already_running_error result;
 			client_already_running_errorHelper h = new client_already_running_errorHelper();
 			any.ExtractStreamable(h);
-			result = h.Value;
-			return result;
+			return h.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

@@ -50,11 +50,9 @@ namespace interfaces.indexing {
 		}
 
 		public static string[] Extract(CORBA.Any any) {
-			string[] result;
 			collection_listHelper h = new collection_listHelper();
 			any.ExtractStreamable(h);
-			result = h.Value;
-			return result;
+			return h.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

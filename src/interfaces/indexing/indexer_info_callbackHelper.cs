@@ -27,10 +27,8 @@ namespace interfaces.indexing {
 		public static void Write(CORBA.OutputStream output, interfaces.indexing.indexer_info_callback value) {output.WriteObject(value);}
 		public static void Insert(CORBA.Any any, interfaces.indexing.indexer_info_callback value) {any.InsertObject(value, GetTypeCode());}
 		public static interfaces.indexing.indexer_info_callback Extract(CORBA.Any any) {
-			interfaces.indexing.indexer_info_callback tmp;
 			CORBA.Object obj = any.ExtractObject();
-			tmp = Narrow(obj);
-			return tmp;
+			return Narrow(obj);
 		}
 		public static CORBA.TypeCode GetTypeCode() {
 			if (_type == null) {

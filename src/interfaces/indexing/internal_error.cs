@@ -44,11 +44,9 @@ namespace interfaces.indexing {
 		}
 
 		public static interfaces.indexing.internal_error Extract(CORBA.Any any) {
-			interfaces.indexing.internal_error result;
 			internal_errorHelper h = new internal_errorHelper();
 			any.ExtractStreamable(h);
-			result = h.Value;
-			return result;
+			return h.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

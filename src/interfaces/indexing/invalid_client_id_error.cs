@@ -44,11 +44,9 @@ namespace interfaces.indexing {
 		}
 
 		public static interfaces.indexing.invalid_client_id_error Extract(CORBA.Any any) {
-			interfaces.indexing.invalid_client_id_error result;
 			invalid_client_id_errorHelper h = new invalid_client_id_errorHelper();
 			any.ExtractStreamable(h);
-			result = h.Value;
-			return result;
+			return h.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

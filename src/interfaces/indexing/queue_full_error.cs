@@ -44,11 +44,9 @@ namespace interfaces.indexing {
 		}
 
 		public static interfaces.indexing.queue_full_error Extract(CORBA.Any any) {
-			interfaces.indexing.queue_full_error result;
 			queue_full_errorHelper h = new queue_full_errorHelper();
 			any.ExtractStreamable(h);
-			result = h.Value;
-			return result;
+			return h.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

@@ -44,11 +44,9 @@ namespace interfaces.indexing {
 		}
 
 		public static interfaces.indexing.unknown_collection_error Extract(CORBA.Any any) {
-			interfaces.indexing.unknown_collection_error result;
 			unknown_collection_errorHelper h = new unknown_collection_errorHelper();
 			any.ExtractStreamable(h);
-			result = h.Value;
-			return result;
+			return h.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

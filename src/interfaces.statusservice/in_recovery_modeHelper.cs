@@ -43,11 +43,9 @@ namespace interfaces.statusservice {
 			any.InsertStreamable (new in_recovery_modeHelper (value));
 		}
 		public static in_recovery_mode Extract (CORBA.Any any) {
-                        in_recovery_mode value;
 			in_recovery_modeHelper helper = new in_recovery_modeHelper ();
 			any.ExtractStreamable (helper);
-			value = helper.Value;
-			return value;
+			return helper.Value;
 		}
 		//
 		// Type info

@@ -79,10 +79,8 @@ namespace interfaces.statusservice {
 		}
 
 		public static status Extract (CORBA.Any any) {
-                        status value;
 			CORBA.Object obj = any.ExtractObject ();
-			value = Narrow(obj);
-			return value;
+			return Narrow(obj);
 		}
 
 

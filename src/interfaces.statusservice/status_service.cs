@@ -36,11 +36,9 @@ public sealed class unknown_batch_errorHelper: CORBA.Streamable {
 
   public static unknown_batch_error Extract(Any any)
   {
-    unknown_batch_error result;
 	unknown_batch_errorHelper helper = new unknown_batch_errorHelper();
     any.ExtractStreamable(helper);
-    result = helper.Value;
-    return result;
+    return helper.Value;
   }
 
   public static CORBA.TypeCode GetTypeCode()
@@ -177,11 +175,9 @@ public sealed class currently_known_batch_idHelper: CORBA.Streamable {
 
   public static currently_known_batch_id Extract(Any any)
   {
-    currently_known_batch_id result;
 	currently_known_batch_idHelper helper = new currently_known_batch_idHelper();
     any.ExtractStreamable(helper);
-    result = helper.Value;
-    return result;
+    return helper.Value;
   }
 
   public static CORBA.TypeCode GetTypeCode()
@@ -318,11 +314,9 @@ public sealed class unknown_collection_errorHelper: CORBA.Streamable {
 
   public static unknown_collection_error Extract(Any any)
   {
-    unknown_collection_error result;
 	unknown_collection_errorHelper helper = new unknown_collection_errorHelper();
     any.ExtractStreamable(helper);
-    result = helper.Value;
-    return result;
+    return helper.Value;
   }
 
   public static CORBA.TypeCode GetTypeCode()
@@ -459,11 +453,9 @@ public sealed class configuration_errorHelper: CORBA.Streamable {
 
   public static configuration_error Extract(Any any)
   {
-    configuration_error result;
 	configuration_errorHelper helper = new configuration_errorHelper();
     any.ExtractStreamable(helper);
-    result = helper.Value;
-    return result;
+    return helper.Value;
   }
 
   public static CORBA.TypeCode GetTypeCode()

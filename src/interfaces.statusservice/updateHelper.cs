@@ -79,10 +79,8 @@ namespace interfaces.statusservice {
 		}
 
 		public static update Extract (CORBA.Any any) {
-                        update value;
 			CORBA.Object obj = any.ExtractObject ();
-			value = Narrow(obj);
-			return value;
+			return Narrow(obj);
 		}
 
 

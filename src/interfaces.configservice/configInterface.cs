@@ -52,10 +52,8 @@ public sealed class configHelper : CORBA.InterfaceHelper {
 		any.InsertObject( (CORBA.Object)value, GetTypeCode());
 	}
 	public static config Extract( CORBA.Any any) {
-		config result;
 		CORBA.Object obj = any.ExtractObject();
-		result = global::interfaces.configservice.configHelper.Narrow( obj);
-		return result;
+		return global::interfaces.configservice.configHelper.Narrow( obj);
 	}
 	static CORBA.TypeCode _type;
 	public static CORBA.TypeCode GetTypeCode() {

@@ -43,10 +43,8 @@ namespace interfaces.configservice {
 		public static void Write(OutputStream output, config_callback value) { output.WriteObject(value); }
 		public static void Insert(CORBA.Any any, config_callback value) { any.InsertObject(value, GetTypeCode()); }
 		public static config_callback Extract(CORBA.Any any) {
-			config_callback result;
 			CORBA.Object obj = any.ExtractObject();
-			result = Narrow(obj);
-			return result;
+			return Narrow(obj);
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

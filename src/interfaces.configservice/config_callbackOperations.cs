@@ -105,11 +105,9 @@ namespace interfaces.configservice {
 		public static void Insert(CORBA.Any any, config_exception value) { any.InsertStreamable(new config_exceptionHelper(value)); }
 
 		public static config_exception Extract(CORBA.Any any) {
-			config_exception result;
 			config_exceptionHelper helper = new config_exceptionHelper();
 			any.ExtractStreamable((CORBA.Streamable)helper);
-			result = helper.Value;
-			return result;
+			return helper.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

@@ -39,11 +39,9 @@ namespace torrero.configserviceNS {
 		}
 
 		public static byte[] Extract(CORBA.Any any) {
-			byte[] result;
 			torrero.configserviceNS.cheetahHelper helper = new torrero.configserviceNS.cheetahHelper();
 			any.ExtractStreamable(helper);
-			result = helper.Value;
-			return result;
+			return helper.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

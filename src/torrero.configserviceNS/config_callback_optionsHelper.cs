@@ -29,11 +29,9 @@ namespace torrero.configserviceNS {
 		}
 
 		public static byte[] Extract(CORBA.Any any) {
-			byte[] result;
 			torrero.configserviceNS.config_callback_optionsHelper helper = new torrero.configserviceNS.config_callback_optionsHelper();
 			any.ExtractStreamable(helper);
-			result = helper.Value;
-			return result;
+			return helper.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

@@ -29,11 +29,9 @@ namespace torrero.configserviceNS {
 		}
 
 		public static byte[] Extract(CORBA.Any any) {
-			byte[] result;
 			torrero.configserviceNS.hostHelper helper = new torrero.configserviceNS.hostHelper();
 			any.ExtractStreamable(helper);
-			result = helper.Value;
-			return result;
+			return helper.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

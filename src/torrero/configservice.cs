@@ -59,10 +59,8 @@ namespace torrero
 		public static void Write(OutputStream output, configservice value) { output.WriteObject(value); }
 		public static void Insert(CORBA.Any any, configservice value) { any.InsertObject(value, GetTypeCode()); }
 		public static configservice Extract(CORBA.Any any) {
-			configservice result;
 			CORBA.Object obj = any.ExtractObject();
-			result = Narrow(obj);
-			return result;
+			return Narrow(obj);
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

@@ -54,11 +54,9 @@ namespace interfaces.anchortext {
     }
 
     public static server_unavailable_error Extract(CORBA.Any any) {
-      server_unavailable_error result;
       server_unavailable_errorHelper helper = new server_unavailable_errorHelper();
       any.ExtractStreamable(helper);
-      result = helper.Value;
-      return result;
+      return helper.Value;
     }
 
     // Type routines

@@ -28,11 +28,9 @@ namespace torrero.anchortextmessagesNS {
 		}
 
 		public static byte[] Extract(CORBA.Any any) {
-			byte[] result;
 			torrero.anchortextmessagesNS.anchor_setHelper helper = new torrero.anchortextmessagesNS.anchor_setHelper();
 			any.ExtractStreamable(helper);
-			result = helper.Value;
-			return result;
+			return helper.Value;
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

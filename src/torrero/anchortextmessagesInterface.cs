@@ -41,10 +41,8 @@ namespace torrero {
 		public static void Write(OutputStream output, anchortextmessages value) { output.WriteObject(value); }
 		public static void Insert(CORBA.Any any, anchortextmessages value) { any.InsertObject(value, GetTypeCode()); }
 		public static anchortextmessages Extract(CORBA.Any any) {
-			anchortextmessages result;
 			CORBA.Object obj = any.ExtractObject();
-			result = Narrow(obj);
-			return result;
+			return Narrow(obj);
 		}
 
 		public static CORBA.TypeCode GetTypeCode() {

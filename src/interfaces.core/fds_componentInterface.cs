@@ -55,10 +55,8 @@ public sealed class fds_componentHelper : CORBA.InterfaceHelper {
 		any.InsertObject( (CORBA.Object)value, GetTypeCode());
 	}
 	public static fds_component Extract( CORBA.Any any) {
-		fds_component result;
 		CORBA.Object obj = any.ExtractObject();
-		result = global::interfaces.core.fds_componentHelper.Narrow( obj);
-		return result;
+		return global::interfaces.core.fds_componentHelper.Narrow( obj);
 	}
 	static CORBA.TypeCode _type;
 	public static CORBA.TypeCode GetTypeCode() {

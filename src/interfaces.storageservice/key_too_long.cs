@@ -79,9 +79,7 @@ namespace interfaces.storageservice {
         return false;
       if (rhs is interfaces.storageservice.key_too_long) {
         interfaces.storageservice.key_too_long value = (interfaces.storageservice.key_too_long)rhs;
-        bool result = true;
-        result = (Key == value.Key || Key != null && value.Key != null && Key.Equals (value.Key));
-        return result;
+        return (Key == value.Key || Key != null && value.Key != null && Key.Equals (value.Key));
       }
       return false;
     }

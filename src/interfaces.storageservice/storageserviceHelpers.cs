@@ -133,9 +133,7 @@ namespace interfaces.storageservice {
 			if ( rhs is key_not_found ) 
 			{
 				key_not_found o_ = (key_not_found)rhs;
-				bool result_ = true;
-				result_ = Key == o_.Key || (null != Key && null != o_.Key && Key.Equals(o_.Key));
-				return result_;
+				return Key == o_.Key || (null != Key && null != o_.Key && Key.Equals(o_.Key));
 			}
 			return false;
 		}

@@ -66,9 +66,7 @@ namespace interfaces.storageservice {
 			if (rhs == null) return false;
 			if (rhs is table_exists_error) {
 				table_exists_error value = (table_exists_error)rhs;
-				bool _result = true;
-				_result = Table == value.Table || (Table != null && value.Table != null && Table.Equals(value.Table));
-				return _result;
+				return Table == value.Table || (Table != null && value.Table != null && Table.Equals(value.Table));
 			}
 			return false;
 		}

@@ -81,9 +81,7 @@ namespace interfaces.storageservice
       
       if (rhs is interfaces.storageservice.unknown_table_error) {
         interfaces.storageservice.unknown_table_error value_ = (interfaces.storageservice.unknown_table_error) rhs;
-        bool result_ = true;
-        result_ = ((Table == value_.Table) || (Table != null && value_.Table != null && Table.Equals (value_.Table)));
-        return result_;
+        return ((Table == value_.Table) || (Table != null && value_.Table != null && Table.Equals (value_.Table)));
       } else
           return false;
     } // Equals

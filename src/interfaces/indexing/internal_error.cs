@@ -115,9 +115,7 @@ namespace interfaces.indexing {
 			if (rhs == null) return false;
 			if (rhs is interfaces.indexing.internal_error) {
 				interfaces.indexing.internal_error _rhs = (interfaces.indexing.internal_error) rhs;
-				bool _z = true;
-				_z = (What == _rhs.What) || (What != null && _rhs.What != null && What.Equals(_rhs.What));
-				return _z;
+				return (What == _rhs.What) || (What != null && _rhs.What != null && What.Equals(_rhs.What));
 			}
 			return false;
 		}

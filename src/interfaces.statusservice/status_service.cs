@@ -132,9 +132,7 @@ __builder.Append(_What != null ? ('"' + _What + '"') : null);
     if (rhs is unknown_batch_error)
     {
       unknown_batch_error __ex = (unknown_batch_error) rhs;
-      bool __eq = true;
-      __eq = (((_What == __ex.What) || ((_What != null) && (__ex.What != null) && _What.Equals(__ex.What))));
-      return __eq;
+      return (((_What == __ex.What) || ((_What != null) && (__ex.What != null) && _What.Equals(__ex.What))));
     }
     return false;
   }
@@ -271,9 +269,7 @@ __builder.Append(_What != null ? ('"' + _What + '"') : null);
     if (rhs is currently_known_batch_id)
     {
       currently_known_batch_id __ex = (currently_known_batch_id) rhs;
-      bool __eq = true;
-      __eq = (((_What == __ex.What) || ((_What != null) && (__ex.What != null) && _What.Equals(__ex.What))));
-      return __eq;
+      return (((_What == __ex.What) || ((_What != null) && (__ex.What != null) && _What.Equals(__ex.What))));
     }
     return false;
   }
@@ -410,9 +406,7 @@ __builder.Append(_What != null ? ('"' + _What + '"') : null);
     if (rhs is unknown_collection_error)
     {
       unknown_collection_error __ex = (unknown_collection_error) rhs;
-      bool __eq = true;
-      __eq = (((_What == __ex.What) || ((_What != null) && (__ex.What != null) && _What.Equals(__ex.What))));
-      return __eq;
+      return (((_What == __ex.What) || ((_What != null) && (__ex.What != null) && _What.Equals(__ex.What))));
     }
     return false;
   }

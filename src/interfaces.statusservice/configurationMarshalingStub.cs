@@ -38,9 +38,9 @@ namespace interfaces.statusservice {
 					_output.WriteLong(ftlevel);
 // Invoking
 					_input = base.Invoke_(_output);
-				} catch (CORBA.ApplicationException _xax) {
-					InputStream _exInput = (InputStream) _xax.GetInputStream();
-					String _exName = _xax.GetRepId();
+				} catch (CORBA.ApplicationException _appEx) {
+					InputStream _exInput = _appEx.GetInputStream();
+					String _exName = _appEx.GetRepId();
 					throw new UNKNOWN("Unexpected User Exception: " + _exName);
 				} catch (RemarshalException) {
 					continue;
@@ -84,9 +84,9 @@ namespace interfaces.statusservice {
 					_output.WriteBoolean(up);
 // Invoking
 					_input = base.Invoke_(_output);
-				} catch (CORBA.ApplicationException _xax) {
-					InputStream _exInput = (InputStream) _xax.GetInputStream();
-					String _exName = _xax.GetRepId();
+				} catch (CORBA.ApplicationException _appEx) {
+					InputStream _exInput = _appEx.GetInputStream();
+					String _exName = _appEx.GetRepId();
 					throw new UNKNOWN("Unexpected User Exception: " + _exName);
 				} catch (RemarshalException) {
 					continue;
@@ -128,9 +128,9 @@ namespace interfaces.statusservice {
 					_output = Request_("shutdown", true);
 // Invoking
 					_input = base.Invoke_(_output);
-				} catch (CORBA.ApplicationException _xax) {
-					InputStream _exInput = (InputStream) _xax.GetInputStream();
-					String _exName = _xax.GetRepId();
+				} catch (CORBA.ApplicationException _appEx) {
+					InputStream _exInput = _appEx.GetInputStream();
+					String _exName = _appEx.GetRepId();
 					throw new UNKNOWN("Unexpected User Exception: " + _exName);
 				} catch (RemarshalException) {
 					continue;
@@ -173,9 +173,9 @@ namespace interfaces.statusservice {
 					_output.WriteLong(index_column_count);
 // Invoking
 					_input = base.Invoke_(_output);
-				} catch (CORBA.ApplicationException _xax) {
-					InputStream _exInput = (InputStream) _xax.GetInputStream();
-					String _exName = _xax.GetRepId();
+				} catch (CORBA.ApplicationException _appEx) {
+					InputStream _exInput = _appEx.GetInputStream();
+					String _exName = _appEx.GetRepId();
 					throw new UNKNOWN("Unexpected User Exception: " + _exName);
 				} catch (RemarshalException) {
 					continue;
@@ -219,9 +219,9 @@ namespace interfaces.statusservice {
 					_output.WriteBoolean(up);
 // Invoking
 					_input = base.Invoke_(_output);
-				} catch (CORBA.ApplicationException _xax) {
-					InputStream _exInput = (InputStream) _xax.GetInputStream();
-					String _exName = _xax.GetRepId();
+				} catch (CORBA.ApplicationException _appEx) {
+					InputStream _exInput = _appEx.GetInputStream();
+					String _exName = _appEx.GetRepId();
 					throw new UNKNOWN("Unexpected User Exception: " + _exName);
 				} catch (RemarshalException) {
 					continue;

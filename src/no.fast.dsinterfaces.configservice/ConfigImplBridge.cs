@@ -3,7 +3,7 @@ namespace no.fast.dsinterfaces.configservice
 	using interfaces.configservice;
 	using no.fast.messages.configservice;
 
-	// Class only used internaly
+	// Class only used internally
 	class ConfigImplBridge : configPOA
 	{
 		private IConfig impl;

@@ -2,7 +2,7 @@ namespace no.fast.dsinterfaces.core
 {
 	using interfaces.core;
 
-	// Class only used internaly
+	// Class only used internally
 	class FdsComponentImplBridge : fds_componentPOA
 	{
 		private IFdsComponent impl;

@@ -3,7 +3,7 @@ namespace no.fast.dsinterfaces.documentprocessing
 	using interfaces.documentprocessing;
 	using no.fast.messages.documentmessages;
 
-	// Class only used internaly
+	// Class only used internally
 	class ContentCallbackImplBridge : content_callbackPOA
 	{
 		private IContentCallback impl;

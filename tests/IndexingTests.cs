@@ -217,5 +217,12 @@ namespace dsmodeldotnet.Tests
 				"suspend indexing", "resume indexing", "suspend docapi", "resume docapi", "reset", "cleanup", "reprocess" }, servant.Log);
 			Assert.Equal("bad query", Assert.Throws<InternalError>(() => admin.AddPurgeQuery("bad")).GetWhat());
 		}
+
+		[Fact]
+		public void ErrorsWithTheSameWhatHashAlike()
+		{
+			Assert.Single(new HashSet<object> { new interfaces.indexing.batch_format_error("bad"), new interfaces.indexing.batch_format_error("bad") });
+			Assert.Single(new HashSet<object> { new interfaces.indexing.client_already_running_error("c"), new interfaces.indexing.client_already_running_error("c") });
+		}
 	}
 }

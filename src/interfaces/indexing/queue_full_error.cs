@@ -107,7 +107,7 @@ namespace interfaces.indexing {
 		}
 
 		override public int GetHashCode() {
-			return base.GetHashCode();
+			return What == null ? 0 : What.GetHashCode();
 		}
 
 		override public bool Equals (object rhs) {

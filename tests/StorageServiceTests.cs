@@ -301,5 +301,11 @@ namespace dsmodeldotnet.Tests
 			Assert.Equal(new[] { "report " + Msg.Describe(Record("r", 1)), "report list " + Msg.Describe(list), "report flush" },
 				manager.Tables.Log);
 		}
+
+		[Fact]
+		public void ErrorsWithTheSameTableHashAlike()
+		{
+			Assert.Single(new HashSet<object> { new interfaces.storageservice.table_exists_error("t"), new interfaces.storageservice.table_exists_error("t") });
+		}
 	}
 }

@@ -69,7 +69,7 @@ namespace interfaces.storageservice {
 
     public override int GetHashCode ()
     {
-      return base.GetHashCode ();
+      return Key == null ? 0 : Key.GetHashCode ();
     }
     public override bool Equals (object rhs)
     {

@@ -117,7 +117,7 @@ namespace interfaces.storageservice {
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return null == Key ? 0 : Key.GetHashCode();
 		}
 
 		public override bool Equals(object rhs)
@@ -264,7 +264,7 @@ namespace interfaces.storageservice {
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return (null == Error ? 0 : Error.GetHashCode()) ^ (null == Traceback ? 0 : Traceback.GetHashCode());
 		}
 
 		public override bool Equals(object rhs)

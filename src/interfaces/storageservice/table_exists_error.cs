@@ -57,7 +57,7 @@ namespace interfaces.storageservice {
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return Table == null ? 0 : Table.GetHashCode();
 		}
 
 		public override bool Equals(object rhs)

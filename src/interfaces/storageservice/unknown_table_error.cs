@@ -68,7 +68,7 @@ namespace interfaces.storageservice
 
     public override int GetHashCode ()
     {
-      return base.GetHashCode ();
+      return Table == null ? 0 : Table.GetHashCode ();
     } // GetHashCode
 
 

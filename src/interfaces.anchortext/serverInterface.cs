@@ -43,7 +43,7 @@ namespace interfaces.anchortext
     }
 
     public override int GetHashCode() {
-      return base.GetHashCode();
+      return What == null ? 0 : What.GetHashCode();
     }
     public override bool Equals(object rhs) {
       if (this == rhs) {

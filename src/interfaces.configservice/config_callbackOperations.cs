@@ -65,7 +65,7 @@ namespace interfaces.configservice {
 			__builder.Append("}");
 			return __builder.ToString();
 		}
-		public override int GetHashCode() { return base.GetHashCode(); }
+		public override int GetHashCode() { return Message == null ? 0 : Message.GetHashCode(); }
 		public override bool Equals(object rhs) {
 			if(this == rhs) return true;
 			if(rhs == null) return false;

@@ -56,7 +56,7 @@ namespace interfaces.documentprocessing {
         #endregion
         #region equals and hashcode
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return _What == null ? 0 : _What.GetHashCode();
         }
         public override bool Equals(System.Object rhs) {
             if (this == rhs)

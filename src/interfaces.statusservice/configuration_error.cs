@@ -42,7 +42,7 @@ namespace interfaces.statusservice {
 		// Object methods
 		//
 		public override Int32 GetHashCode () {
-			return base.GetHashCode ();
+			return What == null ? 0 : What.GetHashCode ();
 		}
 		public override Boolean Equals (Object rhs) {
                         if (this == rhs) return true;

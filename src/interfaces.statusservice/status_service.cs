@@ -119,7 +119,7 @@ __builder.Append(_What != null ? ('"' + _What + '"') : null);
 
   public override int GetHashCode() 
   { 
-  	return base.GetHashCode(); 
+  	return _What == null ? 0 : _What.GetHashCode(); 
   }
 
   public override bool Equals(System.Object rhs) 
@@ -256,7 +256,7 @@ __builder.Append(_What != null ? ('"' + _What + '"') : null);
 
   public override int GetHashCode() 
   { 
-  	return base.GetHashCode(); 
+  	return _What == null ? 0 : _What.GetHashCode(); 
   }
 
   public override bool Equals(System.Object rhs) 
@@ -393,7 +393,7 @@ __builder.Append(_What != null ? ('"' + _What + '"') : null);
 
   public override int GetHashCode() 
   { 
-  	return base.GetHashCode(); 
+  	return _What == null ? 0 : _What.GetHashCode(); 
   }
 
   public override bool Equals(System.Object rhs) 
